@@ -158,7 +158,7 @@ namespace Drabetra
             this.Cmd05[3] = 65;
 
             // Flags go out as 1 or 0.
-            if (this.FL_FG)
+            if (FL_FG)
             {
                 this.Cmd05[4] = 1;
             }
@@ -227,8 +227,8 @@ namespace Drabetra
             this.Cmd05[18] = 255;
 
 
-            this.Cmd05[19] = (byte)this.CBFT_SI;
-            if (this.FL_RPM2)
+            this.Cmd05[19] = (byte)CBFT_SI;
+            if (FL_RPM2)
             {
                 this.Cmd05[20] = 1;
             }
@@ -237,12 +237,12 @@ namespace Drabetra
                 this.Cmd05[20] = 0;
             }
 
-            this.Cmd05[21] = (byte)this.CBLT_SI;
+            this.Cmd05[21] = (byte)CBLT_SI;
 
-            this.Cmd05[22] = (byte)this.CBC_SI;
-            this.Cmd05[23] = (byte)this.CBP_SI;
-            this.Cmd05[24] = (byte)this.CBR_SI;
-            this.Cmd05[25] = (byte)this.CBRa_SI;
+            this.Cmd05[22] = (byte)CBC_SI;
+            this.Cmd05[23] = (byte)CBP_SI;
+            this.Cmd05[24] = (byte)CBR_SI;
+            this.Cmd05[25] = (byte)CBRa_SI;
 
             this.TX_ISR(this.Cmd05);
 
@@ -370,13 +370,13 @@ namespace Drabetra
             {
                 this.RXByte = this.RecBufWorkBoot[this.ReadPtrBoot];
                 this.ReadPtrBoot++;
-                switch (this.rrrBoot)
+                switch (rrrBoot)
                 {
                     case 1:
                         {
                             if (this.RXByte == 85)
                             {
-                                this.rrrBoot = 2;
+                                rrrBoot = 2;
                             }
 
                             this.DataRdyBoot = false;
@@ -389,13 +389,13 @@ namespace Drabetra
                         {
                             if (this.RXByte == 85)
                             {
-                                this.rrrBoot = 3;
+                                rrrBoot = 3;
                                 this.checksum = 0;
                                 this.dataCount = 0;
                             }
                             else
                             {
-                                this.rrrBoot = 1;
+                                rrrBoot = 1;
                             }
 
                             continue;
@@ -416,7 +416,7 @@ namespace Drabetra
                                             // frame arrived intact, and negating 0 leaves 0.
                                             this.checksum = (byte)(~this.checksum + (byte)1);
                                             this.DataRdyBoot = this.checksum == 0 ? true : false;
-                                            this.rrrBoot = 1;
+                                            rrrBoot = 1;
                                             if (this.DataRdyBoot)
                                             {
                                                 this.Rx_CmdBoot = this.buffer[0];
@@ -432,33 +432,33 @@ namespace Drabetra
                                                         {
                                                             // A reply clears its Counter field; every request is
                                                             // sent with its Counter set to 4.
-                                                            this.CounterRD_VER = 0;
+                                                            CounterRD_VER = 0;
 
                                                             // The version reply carries the cylinder count at
                                                             // byte 2, HW1 at byte 3 and FW1 at byte 4. Flash is
                                                             // erased only if all three match the loaded file;
                                                             // otherwise the module is reset and the buttons come
                                                             // back.
-                                                            if (this.CylNumFile != this.buffer[2])
+                                                            if (CylNumFile != this.buffer[2])
                                                             {
-                                                                this.up.labelUpdate.Text = Languages[(int)(this.SelLang), 129];
-                                                                this.CounterRESET = 4;
+                                                                this.up.labelUpdate.Text = Languages[(int)(SelLang), 129];
+                                                                CounterRESET = 4;
                                                                 this.RESET();
                                                                 this.up.buttonSend.Enabled = true;
                                                                 this.up.buttonUpdateOpen.Enabled = true;
                                                             }
-                                                            else if (this.HW1 != this.buffer[3])
+                                                            else if (HW1 != this.buffer[3])
                                                             {
-                                                                this.up.labelUpdate.Text = Languages[(int)(this.SelLang), 211];
-                                                                this.CounterRESET = 4;
+                                                                this.up.labelUpdate.Text = Languages[(int)(SelLang), 211];
+                                                                CounterRESET = 4;
                                                                 this.RESET();
                                                                 this.up.buttonSend.Enabled = true;
                                                                 this.up.buttonUpdateOpen.Enabled = true;
                                                             }
-                                                            else if (this.FW1 != this.buffer[4])
+                                                            else if (FW1 != this.buffer[4])
                                                             {
-                                                                this.up.labelUpdate.Text = Languages[(int)(this.SelLang), 211];
-                                                                this.CounterRESET = 4;
+                                                                this.up.labelUpdate.Text = Languages[(int)(SelLang), 211];
+                                                                CounterRESET = 4;
                                                                 this.RESET();
                                                                 this.up.buttonSend.Enabled = true;
                                                                 this.up.buttonUpdateOpen.Enabled = true;
@@ -467,7 +467,7 @@ namespace Drabetra
                                                             else
                                                             {
                                                                 // Стирание Flash
-                                                                this.CounterER_FLASH = 4;
+                                                                CounterER_FLASH = 4;
                                                                 this.ER_FLASH();
                                                             }
                                                             break;
@@ -480,39 +480,39 @@ namespace Drabetra
                                                             // The read reply carries 256 flash bytes from
                                                             // buffer[5]. They go into the CurPtrV block of
                                                             // Verifyarr for the compare.
-                                                            this.CounterRD_FLASH = 0;
+                                                            CounterRD_FLASH = 0;
 
                                                             for (int i = 0; i < 256; i++)
                                                             {
-                                                                this.Verifyarr[(this.CurPtrV * 256) + i] = this.buffer[5 + i];
+                                                                Verifyarr[(this.CurPtrV * 256) + i] = this.buffer[5 + i];
                                                             }
 
                                                             // Only after the last packet is read back is the
                                                             // whole image compared and the module reset.
-                                                            if (this.CurPtrV >= this.PacketNumber - 1)
+                                                            if (this.CurPtrV >= PacketNumber - 1)
                                                             {
                                                                 // Сравнение содержимого прошивки
                                                                 bool Compare = this.CompareArr();
                                                                 if (Compare)
                                                                 {
-                                                                    this.up.labelUpdate.Text = Languages[(int)(this.SelLang), 127];
+                                                                    this.up.labelUpdate.Text = Languages[(int)(SelLang), 127];
                                                                 }
                                                                 else
                                                                 {
-                                                                    this.up.labelUpdate.Text = Languages[(int)(this.SelLang), 128];
+                                                                    this.up.labelUpdate.Text = Languages[(int)(SelLang), 128];
                                                                 }
 
-                                                                this.CounterRESET = 4;
+                                                                CounterRESET = 4;
                                                                 this.RESET();
                                                             }
                                                             else
                                                             {
-                                                                this.CounterRD_FLASH = 4;
+                                                                CounterRD_FLASH = 4;
                                                                 this.CurPtrV++;
                                                                 // brarrAdr holds one address per 256-byte block. It
                                                                 // is halved before it is sent, the same as for
                                                                 // writes.
-                                                                this.RD_FLASH(this.brarrAdr[this.CurPtrV] / 2);
+                                                                this.RD_FLASH(brarrAdr[this.CurPtrV] / 2);
                                                                 this.up.progressBarBoot.Value = (int)this.CurPtrV;
                                                             }
 
@@ -523,24 +523,24 @@ namespace Drabetra
                                                     // Rx_CmdBoot == 2
                                                     case 2:
                                                         {
-                                                            this.CounterWT_FLASH = 0;
-                                                            this.up.labelUpdate.Text = Languages[(int)(this.SelLang), 131];
+                                                            CounterWT_FLASH = 0;
+                                                            this.up.labelUpdate.Text = Languages[(int)(SelLang), 131];
                                                             // After the last block is written, reading starts
                                                             // again at block 0 to verify.
-                                                            if (this.CurPtr >= this.PacketNumber - 1)
+                                                            if (this.CurPtr >= PacketNumber - 1)
                                                             {
                                                                 this.CurPtrV = 0;
                                                                 this.up.progressBarBoot.Value = 0;
                                                                 this.up.progressBarBoot.ForeColor = Color.Green;
                                                                 // Сравнение прошивки по флэшке с загруженным файлом
-                                                                this.CounterRD_FLASH = 4;
-                                                                this.RD_FLASH(this.brarrAdr[this.CurPtrV] / 2);
+                                                                CounterRD_FLASH = 4;
+                                                                this.RD_FLASH(brarrAdr[this.CurPtrV] / 2);
                                                             }
                                                             else
                                                             {
-                                                                this.CounterWT_FLASH = 4;
+                                                                CounterWT_FLASH = 4;
                                                                 this.CurPtr++;
-                                                                this.WT_FLASH(this.brarrAdr[this.CurPtr] / 2);
+                                                                this.WT_FLASH(brarrAdr[this.CurPtr] / 2);
                                                                 this.up.progressBarBoot.Value = (int)this.CurPtr;
                                                             }
                                                             break;
@@ -552,11 +552,11 @@ namespace Drabetra
                                                         {
                                                             // An erase reply starts the write sequence at block
                                                             // 0.
-                                                            this.CounterER_FLASH = 0;
+                                                            CounterER_FLASH = 0;
 
-                                                            this.CounterWT_FLASH = 4;
+                                                            CounterWT_FLASH = 4;
                                                             this.CurPtr = 0;
-                                                            this.WT_FLASH(this.brarrAdr[this.CurPtr] / 2);
+                                                            this.WT_FLASH(brarrAdr[this.CurPtr] / 2);
                                                             this.up.progressBarBoot.Value = (int)this.CurPtr;
                                                             break;
                                                         }
@@ -567,10 +567,10 @@ namespace Drabetra
                                                         {
                                                             // Command 9 answers RESET. Setting rrrBoot to 0 ends
                                                             // the boot session, so later bytes are ignored.
-                                                            this.CounterRESET = 0;
-                                                            this.rrrBoot = 0;
-                                                            this.FL_StartBoot = false;
-                                                            this.FL_Connected = false;
+                                                            CounterRESET = 0;
+                                                            rrrBoot = 0;
+                                                            FL_StartBoot = false;
+                                                            FL_Connected = false;
 
                                                             this.up.buttonSend.Enabled = true;
                                                             this.up.buttonUpdateOpen.Enabled = true;
@@ -590,7 +590,7 @@ namespace Drabetra
                                     // if it is 0x55, 0x04 or 0x05.
                                     case 5:
                                         {
-                                            this.rrrBoot = 4;
+                                            rrrBoot = 4;
                                             continue;
                                         }
 
@@ -598,7 +598,7 @@ namespace Drabetra
                                     // byte is also 0x55, a new frame starts.
                                     case 85:
                                         {
-                                            this.rrrBoot = 2;
+                                            rrrBoot = 2;
                                             continue;
                                         }
 
@@ -614,7 +614,7 @@ namespace Drabetra
                             }
                             else
                             {
-                                this.rrrBoot = 1;
+                                rrrBoot = 1;
                             }
 
                             continue;
@@ -626,12 +626,12 @@ namespace Drabetra
                             {
                                 this.checksum += this.RXByte;
                                 this.buffer[this.dataCount++] = this.RXByte;
-                                this.rrrBoot = 3;
+                                rrrBoot = 3;
                                 continue;
                             }
                             else
                             {
-                                this.rrrBoot = 1;
+                                rrrBoot = 1;
                             }
 
                             continue;
@@ -646,7 +646,7 @@ namespace Drabetra
 
                     default:
                         {
-                            this.rrrBoot = 0;
+                            rrrBoot = 0;
                             continue;
                         }
                 }
@@ -676,7 +676,7 @@ namespace Drabetra
             outbuffer[1] = 2;//0x02   0000   0010
 
             this.MakeSendPacket(outbuffer, 2);
-            this.TimeoutRD_VER = 10;
+            TimeoutRD_VER = 10;
 
         }
 
@@ -724,7 +724,7 @@ namespace Drabetra
 
             for (int i = 0; i < 256; i++)
             {
-                outbuffer[i + 5] = this.brarr[(this.CurPtr * 256) + i];
+                outbuffer[i + 5] = brarr[(this.CurPtr * 256) + i];
             }
 
             this.MakeSendPacket(outbuffer, 261);
@@ -796,7 +796,7 @@ namespace Drabetra
             // packets were sent.
             for (int i = 0; i < 393216; i++)
             {
-                if (this.Verifyarr[i] != this.brarr[i])
+                if (Verifyarr[i] != brarr[i])
                 {
                     return false;
                 }
@@ -823,7 +823,7 @@ namespace Drabetra
         {
             this.SwitchtoPetrol();
             this.Alg_Step = 0;
-            this.buttonSAutoTuningN.Text = Languages[(int)(this.SelLang), 30];
+            this.buttonSAutoTuningN.Text = Languages[(int)(SelLang), 30];
             this.labelKoef2.Text = Message;
         }
 
@@ -1010,11 +1010,11 @@ namespace Drabetra
             // A low minimum gives message 42. Message 43 needs all three high-side conditions.
             if (AproxMin < this.LowRange)
             {
-                this.labelKoef2.Text = Languages[(int)(this.SelLang), 42];
+                this.labelKoef2.Text = Languages[(int)(SelLang), 42];
             }
             else if ((AproxMax > this.HighRange) && (AproxMin > this.LowRange * 1.1f) && (CalcKoef > 1.15))
             {
-                this.labelKoef2.Text = Languages[(int)(this.SelLang), 43];
+                this.labelKoef2.Text = Languages[(int)(SelLang), 43];
             }
 
         }
@@ -1052,7 +1052,7 @@ namespace Drabetra
             {
                 if (this.Alg_Step > 4)
                 {
-                    this.Fail(Languages[(int)(this.SelLang), 44]);
+                    this.Fail(Languages[(int)(SelLang), 44]);
                 }
 
                 this.Benzin_CK = 0;
@@ -1071,7 +1071,7 @@ namespace Drabetra
             // From step 5 on, engine speed below 500 aborts the tune.
             if ((this.RPM < 500) && (this.Alg_Step > 4))
             {
-                this.Fail(Languages[(int)(this.SelLang), 45]);
+                this.Fail(Languages[(int)(SelLang), 45]);
             }
 
             // Sums restart while Alg_Delay is 5 or more, so only step-7 readings taken with
@@ -1097,7 +1097,7 @@ namespace Drabetra
                 // Alg_Timeout at 0 after step 4 means no fuel change came in time.
                 if ((this.Alg_Timeout == 0) && (this.Alg_Step > 4))
                 {
-                    this.Fail(Languages[(int)(this.SelLang), 46]);
+                    this.Fail(Languages[(int)(SelLang), 46]);
                 }
 
                 switch (this.Alg_Step)
@@ -1107,22 +1107,22 @@ namespace Drabetra
                         {
                             if (this.BrCyl == 0)
                             {
-                                this.Fail(Languages[(int)(this.SelLang), 47]);
+                                this.Fail(Languages[(int)(SelLang), 47]);
                             }
                             else if (this.PowerHP == 0)
                             {
-                                this.Fail(Languages[(int)(this.SelLang), 48]);
+                                this.Fail(Languages[(int)(SelLang), 48]);
                             }
                             else if ((this.FL_ReducerTemp == true) && (this.TempTemp < 50))
                             {
-                                this.Fail(Languages[(int)(this.SelLang), 49]);
+                                this.Fail(Languages[(int)(SelLang), 49]);
                             }
                             else
                             {
                                 this.SwitchtoPetrol();
                                 this.SumMinPetrolTime = 0;
                                 this.BrMinPetrolTime = 0;
-                                this.labelKoef2.Text = Languages[(int)(this.SelLang), 51];
+                                this.labelKoef2.Text = Languages[(int)(SelLang), 51];
 
                                 this.Alg_Step = 2;
                             }
@@ -1142,7 +1142,7 @@ namespace Drabetra
                             if (this.BrMinPetrolTime == 60)
                             {
                                 this.MinPetrolTime = this.SumMinPetrolTime / 60f;
-                                this.labelKoef2.Text = Languages[(int)(this.SelLang), 142];
+                                this.labelKoef2.Text = Languages[(int)(SelLang), 142];
                                 this.MaxPetrolTime = 0;
                                 this.buttonATNextN.Visible = true;
                                 this.labelMaxPetrolTime.Visible = true;
@@ -1171,7 +1171,7 @@ namespace Drabetra
                     // Alg_Step == 4
                     case 4:
                         {
-                            this.labelKoef2.Text = Languages[(int)(this.SelLang), 143];
+                            this.labelKoef2.Text = Languages[(int)(SelLang), 143];
                             // Var25 and Var10 allow two out-of-range results to be retried at 1.4
                             // or 1.1 before the hard limits of 2.5 and 1 apply.
                             this.Var25 = 2;
@@ -1266,12 +1266,12 @@ namespace Drabetra
                                 // raise the same messages 43 and 42.
                                 if (this.akoefWork[this.Benzin_CK] == 191)
                                 {
-                                    this.Fail(Languages[(int)(this.SelLang), 43]);
+                                    this.Fail(Languages[(int)(SelLang), 43]);
                                 }
 
                                 if (this.akoefWork[this.Benzin_CK] == 0)
                                 {
-                                    this.Fail(Languages[(int)(this.SelLang), 42]);
+                                    this.Fail(Languages[(int)(SelLang), 42]);
                                 }
 
                                 break;
@@ -1327,7 +1327,7 @@ namespace Drabetra
                                     this.FL_DonotSend_Map = true;
                                     this.checkedListBox3.SelectedIndex = 1;
                                     this.FL_DonotSend_Map = false;
-                                    this.buttonSAutoTuningN.Text = Languages[(int)(this.SelLang), 30];
+                                    this.buttonSAutoTuningN.Text = Languages[(int)(SelLang), 30];
                                     this.labelKoef.Text = Convert.ToString(this.HextoOne(this.akoefWork[this.Benzin_CK]));
                                     this.MakeCurve();
                                     this.MakeMAPTable();
@@ -1349,7 +1349,7 @@ namespace Drabetra
                                         }
                                         else
                                         {
-                                            this.Fail(Languages[(int)(this.SelLang), 42]);
+                                            this.Fail(Languages[(int)(SelLang), 42]);
                                             break;
                                         }
 
@@ -1371,7 +1371,7 @@ namespace Drabetra
                                         }
                                         else
                                         {
-                                            this.Fail(Languages[(int)(this.SelLang), 43]);
+                                            this.Fail(Languages[(int)(SelLang), 43]);
                                             break;
                                         }
 
