@@ -645,9 +645,9 @@ namespace Drabetra
             // Values with no matching case leave the radio buttons as they were.
             switch (Byte.Parse(StrArr[25], System.Globalization.NumberStyles.Integer))
             {
-                case 1: radioButton15K.Checked = true; break;
-                case 2: radioButton47K.Checked = true; break;
-                case 3: radioButton10K.Checked = true; break;
+                case 0: radioButton15K.Checked = true; break;
+                case 1: radioButton47K.Checked = true; break;
+                case 2: radioButton10K.Checked = true; break;
             }
             FL_DonotSend_TempS = false;
             Support_PSensor = Byte.Parse(StrArr[26], System.Globalization.NumberStyles.Integer);
@@ -697,6 +697,7 @@ namespace Drabetra
             // Field 34 is a bit set. Bit 0 controls the gas-to-petrol RPM LED and bit 1 controls
             // the idle LED. For example, 3 checks both boxes and 2 checks only the idle one.
             Byte mByteChB = Byte.Parse(StrArr[34], System.Globalization.NumberStyles.Integer);
+            RPMGtoPLed = mByteChB;
             if ((mByteChB & 0x01) != 0)
             {
                 checkBoxRPMGtoPLed.CheckState = System.Windows.Forms.CheckState.Checked; FL_RPMGtoPLed = true;

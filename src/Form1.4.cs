@@ -491,6 +491,7 @@ namespace Drabetra
                                                             // whole image compared and the module reset.
                                                             if (this.CurPtrV >= PacketNumber - 1)
                                                             {
+                                                                this.up.progressBarBoot.Value = (int)PacketNumber;
                                                                 // Сравнение содержимого прошивки
                                                                 bool Compare = this.CompareArr();
                                                                 if (Compare)

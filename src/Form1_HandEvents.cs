@@ -634,11 +634,10 @@ namespace Drabetra
             {                
                 FL_TempTable = false;
                 int numcells = dataGridView1.GetCellCount(DataGridViewElementStates.Selected);
-                // SelectedCells here holds the last-selected cell first, so index numcells-1 is
-                // taken as the minimum column and index 0 as the maximum. This depends on the
-                // selection order. With no selected cell, numcells-1 is -1 and the index throws.
-                MinSelColumn = (byte)dataGridView1.SelectedCells[numcells - 1].ColumnIndex;
-                MaxSelColumn = (byte)dataGridView1.SelectedCells[0].ColumnIndex;                
+                // The first and last selected cells bound the columns (.NET lists the last-selected
+                // cell first, Mono the grid order). With no selected cell, numcells-1 is -1 and the index throws.
+                MinSelColumn = (byte)Math.Min(dataGridView1.SelectedCells[numcells - 1].ColumnIndex, dataGridView1.SelectedCells[0].ColumnIndex);
+                MaxSelColumn = (byte)Math.Max(dataGridView1.SelectedCells[numcells - 1].ColumnIndex, dataGridView1.SelectedCells[0].ColumnIndex);                
                 mt.ShowDialog();
                 if (mt.returnB)
                 {

@@ -44,6 +44,7 @@ class Ecu:
 			with open(a.state) as f:
 				s.st.update(json.load(f))
 		s.flash = bytearray.fromhex(s.st.pop('flash', ''))
+		s.work = list(s.st['coef'][s.st['mode']])  # table in use: Cmd14 edits it, Cmd09 stores it
 		if a.flash and os.path.exists(a.flash):
 			with open(a.flash, 'rb') as f:
 				s.flash = bytearray(f.read())
@@ -155,8 +156,10 @@ class Ecu:
 			if d[1] <= 2:
 				st['mode'] = d[1]
 				st['coef'][d[1]] = [min(v, 191) for v in d[2:34]]
+				s.work = list(st['coef'][d[1]])
 		elif c == 0x14:
-			st['coef'][st['mode']][d[0] & 31] = min(d[1], 191)
+			s.work[d[0] & 31] = min(d[1], 191)
+			ch = False
 		elif c == 0x19 or c == 0x1A:
 			for r in range(16):
 				st['map'][r][d[0]] = d[1 + r]
@@ -212,7 +215,7 @@ class Ecu:
 			a = d[1] * 256 + d[2]
 			return 0x83, [0x0A, d[1], d[2]] + [st['ee'][(a + i) & 255] for i in range(d[0])]
 		if c == 0x13:
-			return 0x89, [0, st['mode']] + st['coef'][st['mode']]
+			return 0x89, [0, st['mode']] + s.work
 		if c == 0x18 and d[0] < 12:
 			return 0x8D, [d[0]] + [st['map'][r][d[0]] for r in range(16)]
 		if c == 0x1E or c == 0x5F:
@@ -282,7 +285,7 @@ class Ecu:
 		ee53 = st['ee'][0x53]
 		ncyl = CYLS[ee53] if ee53 < 5 else st['ver'][0]
 		tp0 = 750 + random.randint(-2, 2)
-		k = 1 + st['coef'][st['mode']][min(tp0 // 195, 31)] / 128
+		k = 1 + s.work[min(tp0 // 195, 31)] / 128
 		gas = s.fuel == 3
 		tp = round(tp0 * KTRUE / k) if gas else tp0
 		tg = round(tp * k) if gas else 0
