@@ -5,6 +5,7 @@ set -e
 cd "$(dirname "$0")"
 dotnet build Drabetra.csproj -c Release -nologo -v q
 out=$PWD/bin/Release/net48
+export PATH=$PWD/stubs/Host:$PATH
 export ECU_PORT=${ECU_PORT:-/dev/ttyUSB0}
 # A first start points the program at the stand-in's port.
 [ -f $out/Init.txt ] || printf '%s\nEnglish\n0\n0\n' "$ECU_PORT" > $out/Init.txt
