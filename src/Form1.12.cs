@@ -320,6 +320,28 @@ namespace Drabetra
 
 		void updateGraphDataTimer()
 		{
+			float[] v = { GrPT, GrGT, GrRPM, GrDP, GrMAP, GrGP, GrLambda, GrBattery, GrReducerT, GrRailT, GrSTFT, GrLTFT };
+			CheckBox[] c = { checkBoxG0, checkBoxG1, checkBoxG2, checkBoxG3, checkBoxG4, checkBoxG5, checkBoxG6, checkBoxG7, checkBoxG8, checkBoxG9, checkBoxG10, checkBoxG11 };
+			for (int i = 0; i < 12; i++)
+			{
+				display.DataSources[i].Active = c[i].Checked;
+				if (FL_GrStart)
+					display.DataSources[i].Samples.Add(v[i]);
+			}
+			display.Refresh();
+		}
+
+		// the start button toggles recording (its text: 272 start, 274 pause); stop ends it
+		void ButtonGrStart_ClickButtonArea(object Sender, MouseEventArgs e)
+		{
+			FL_GrStart = !FL_GrStart;
+			ButtonGrStart.Text = Languages[SelLang, FL_GrStart ? 274 : 272];
+		}
+
+		void ButtonGrStop_ClickButtonArea(object Sender, MouseEventArgs e)
+		{
+			FL_GrStart = false;
+			ButtonGrStart.Text = Languages[SelLang, 272];
 		}
 	}
 }

@@ -291,8 +291,8 @@ namespace Drabetra
 			// 
 			// tabPageOscilloscope: buttons on top, channel boxes G0..G11 (Gr* order) on the right
 			// 
-			this.ButtonGrStart = B(this.tabPageOscilloscope, "ButtonGrStart", 5, 3, 150, 34, null);
-			this.ButtonGrStop = B(this.tabPageOscilloscope, "ButtonGrStop", 160, 3, 150, 34, null);
+			this.ButtonGrStart = B(this.tabPageOscilloscope, "ButtonGrStart", 5, 3, 150, 34, this.ButtonGrStart_ClickButtonArea);
+			this.ButtonGrStop = B(this.tabPageOscilloscope, "ButtonGrStop", 160, 3, 150, 34, this.ButtonGrStop_ClickButtonArea);
 			this.ButtonOscMode = B(this.tabPageOscilloscope, "ButtonOscMode", 315, 3, 150, 34, this.ButtonOscMode_ClickButtonArea);
 			this.ButtonOscMode.Text = "Mode";
 			this.display = new GraphLib.PlotterDisplayEx();

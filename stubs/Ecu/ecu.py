@@ -290,7 +290,7 @@ class Ecu:
 		tp = round(tp0 * KTRUE / k) if gas else tp0
 		tg = round(tp * k) if gas else 0
 		rpm = 800 + random.randint(-15, 15)
-		lam = 20 + abs(t % 36 - 18) * 10
+		lam = 5 + abs(t % 20 - 10) * 4  # narrow-band sensor, 0.1..0.9 V
 		o = [random.randint(-3, 3), 2, 90 + random.randint(-40, 40)] if s.obd else [0, 0, 0]
 		d = [tp >> 8, tp, rpm >> 8, rpm, lam, 60, s.fuel, tg >> 8, tg, 16, 64, 48, 40, s.mask, s.valve, 0,
 		     1 << (t % ncyl), 100, 0x44, 138, 35] + [255] * 8 + o + [0x87 if s.obd else 0, 0, 0, 0]

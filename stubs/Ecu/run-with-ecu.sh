@@ -5,7 +5,7 @@ dir=$(cd "$(dirname "$0")" && pwd)
 port=${ECU_PORT:-/dev/ttyUSB0}
 state=
 if [ "$1" = "--state" ]; then state="--state $2"; shift 2; fi
-[ -f "$dir/libptyline.so" ] || gcc -shared -fPIC -o "$dir/libptyline.so" "$dir/ptyline.c" -ldl || exit 1
+[ "$dir/libptyline.so" -nt "$dir/ptyline.c" ] || gcc -shared -fPIC -o "$dir/libptyline.so" "$dir/ptyline.c" -ldl || exit 1
 fifo=$(mktemp -u)
 mkfifo "$fifo"
 python3 "$dir/ecu.py" "$port" $state >"$fifo" &

@@ -34,7 +34,7 @@ namespace Drabetra.Tests
 			{
 				string msg = null;
 				Ui.WhenMessage(m => msg = m);
-				Form1 f = Ui.Open("English", "/dev/ttyUSB9");
+				Form1 f = Ui.Open("English", "/dev/ttyACM99");
 				Assert.Equal("COM Port Busy", msg);
 				Ui.WhenShown<PortSettingsForm>(d =>
 				{
