@@ -551,7 +551,7 @@ namespace Drabetra
             }
             // An index past the last entry of comboBoxOBDE1 also falls back to 0, so the result
             // can always be used as a SelectedIndex.
-            if (Temp >= comboBoxOBDE1.Items.Count - 1)
+            if (Temp >= comboBoxOBDE1.Items.Count)
             {
                 Temp = 0;
             }

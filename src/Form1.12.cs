@@ -207,7 +207,7 @@ namespace Drabetra
 			string[] gn = { "Petrol ms", "Gas ms", "RPM", "dP bar", "MAP bar", "Gas P bar", "Lambda V", "Battery V", "Reducer °C", "Rail °C", "STFT %", "LTFT %" };
 			Color[] gc = { Color.Red, Color.Lime, Color.Yellow, Color.Cyan, Color.Magenta, Color.Orange, Color.White, Color.DodgerBlue, Color.Pink, Color.Gold, Color.SpringGreen, Color.Violet };
 			// Y ranges: the full scale of each raw value (lambda: type 0 range)
-			float[] gy = { 0, 25, 0, 8000, 0, 6.375f, 0, 6.375f, 0, 6.375f, 0, 6.375f, 0, 1.1f, 0, 25.5f, -128, 127, -128, 127, -128, 127, -128, 127 };
+			float[] gy = { 0, 25, 0, 25, 0, 8000, 0, 6.375f, 0, 6.375f, 0, 6.375f, 0, 1.1f, 0, 25.5f, -128, 127, -128, 127, -128, 127, -128, 127 };
 			for (int i = 0; i < 12; i++)
 			{
 				GraphLib.DataSource d = new GraphLib.DataSource { Name = gn[i], GraphColor = gc[i] };
@@ -316,6 +316,43 @@ namespace Drabetra
 		public void ResetOBDCorr()
 		{
 			Timer_OBDCorr = 2;
+		}
+
+		void buttonResetOBDCorr_Click(object sender, EventArgs e)
+		{
+			ResetOBDCorr();
+		}
+
+		void buttonRefreshOBDCorr_Click(object sender, EventArgs e)
+		{
+			TX_ISR(Cmd1F);
+		}
+
+		// Cmd22: adapt, open loop, inverse; 1 = on, 2 = off (as the defaults send them)
+		void checkBoxOBDAdapt_CheckedChanged(object sender, EventArgs e)
+		{
+			if (!FL_DonotSend_OBDAdapt)
+				SendOBDAdapt();
+		}
+
+		void checkBoxOBDAdaptOL_CheckedChanged(object sender, EventArgs e)
+		{
+			if (!FL_DonotSend_OBDAdaptOL)
+				SendOBDAdapt();
+		}
+
+		void checkBoxOBDAdaptINV_CheckedChanged(object sender, EventArgs e)
+		{
+			if (!FL_DonotSend_OBDAdaptINV)
+				SendOBDAdapt();
+		}
+
+		void SendOBDAdapt()
+		{
+			Cmd22[2] = (byte)(checkBoxOBDAdapt.Checked ? 1 : 2);
+			Cmd22[3] = (byte)(checkBoxOBDAdaptOL.Checked ? 1 : 2);
+			Cmd22[4] = (byte)(checkBoxOBDAdaptINV.Checked ? 1 : 2);
+			TX_ISR(Cmd22);
 		}
 
 		void updateGraphDataTimer()

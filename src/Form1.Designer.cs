@@ -122,13 +122,8 @@ namespace Drabetra
                 buttonArrOBD[i].ClickButtonArea += new global::CButtonLib.CButton.ClickButtonAreaEventHandler(this.buttonArrOBD_ClickButtonArea);
                 buttonArrOBD[i].Tag = i;
 
-                labelArrOBDVal[i].Visible = false;
-                labelArrOBD[i].Visible = false;
-                buttonArrOBD[i].Visible = false;
 
 
-                ButtonOBD_CONNECT.Visible = false;
-                labelOBD.Visible = false;
 
 
             }

@@ -235,7 +235,7 @@ namespace Drabetra
 			this.groupBoxCounters.TabStop = false;
 			this.groupBoxCounters.Visible = false;
 			// 
-			// OBD connection and test (ButtonOBD_CONNECT and labelOBD are hidden by InitializeMyComponent)
+			// OBD connection and test
 			// 
 			this.ButtonOBD_CONNECT.Location = new Point(0, 420);
 			this.ButtonOBD_CONNECT.Name = "ButtonOBD_CONNECT";
@@ -291,16 +291,21 @@ namespace Drabetra
 				oa[i].TabIndex = i;
 				this.groupBoxOBDAdapt.Controls.Add(oa[i]);
 			}
+			this.checkBoxOBDAdapt.CheckedChanged += new System.EventHandler(this.checkBoxOBDAdapt_CheckedChanged);
+			this.checkBoxOBDAdaptOL.CheckedChanged += new System.EventHandler(this.checkBoxOBDAdaptOL_CheckedChanged);
+			this.checkBoxOBDAdaptINV.CheckedChanged += new System.EventHandler(this.checkBoxOBDAdaptINV_CheckedChanged);
 			this.buttonResetOBDCorr.Location = new Point(10, 102);
 			this.buttonResetOBDCorr.Name = "buttonResetOBDCorr";
 			this.buttonResetOBDCorr.Size = new Size(150, 30);
 			this.buttonResetOBDCorr.TabIndex = 3;
+			this.buttonResetOBDCorr.Click += new System.EventHandler(this.buttonResetOBDCorr_Click);
 			this.buttonRefreshOBDCorr.Location = new Point(170, 102);
 			this.buttonRefreshOBDCorr.Name = "buttonRefreshOBDCorr";
 			this.buttonRefreshOBDCorr.Size = new Size(150, 30);
 			this.buttonRefreshOBDCorr.TabIndex = 4;
 			this.buttonRefreshOBDCorr.Text = "Refresh";
 			this.buttonRefreshOBDCorr.Visible = false;
+			this.buttonRefreshOBDCorr.Click += new System.EventHandler(this.buttonRefreshOBDCorr_Click);
 			this.groupBoxOBDAdapt.Controls.Add(this.buttonResetOBDCorr);
 			this.groupBoxOBDAdapt.Controls.Add(this.buttonRefreshOBDCorr);
 			this.groupBoxOBDAdapt.Enabled = false;

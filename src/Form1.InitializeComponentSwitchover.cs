@@ -168,6 +168,9 @@ namespace Drabetra
 				tg[i].TabIndex = i;
 				tp[tv[i, 3]].Controls.Add(tg[i]);
 			}
+			// Readouts of the start values that neither SetNames nor the read-back writes (0x36 = 250, 0x48 = 0)
+			this.labelOverlap.Text = "2.50 Sec";
+			this.GlabelTempGtoP.Text = "0°C";
 			// 
 			// Check boxes under a slider (BSPtoG/BSHtoS are shown only by Check_Error_File)
 			// 

@@ -10,6 +10,7 @@ import argparse, fcntl, json, math, os, random, select, signal, struct, sys, ter
 CYLS = [3, 4, 5, 6, 8]          # settings byte 0x53 -> cylinder count
 KTRUE = 1.5                     # coefficient the simulated engine needs on gas
 # Settings blocks stored as they are written (D0 = 1) and read back as CMD + 0x75 (D0 = 0).
+# A block set to null in the state is one the firmware lacks: no reply (gph null: the RPM G->P sliders show; rtemp null: the temperature ones).
 BLOCKS = {0x1B: 'press', 0x1C: 'tcorr', 0x1D: 'sums', 0x2A: 'counters', 0x2B: 'rtemp',
           0x2C: 'cable', 0x2D: 'gph', 0x2E: 'gpl', 0x2F: 'obdrpm', 0x30: 'novac',
           0x31: 'swtop', 0x35: 'bshtos', 0x36: 'bsptog'}
@@ -136,7 +137,9 @@ class Ecu:
 	def frame(s, c, d):
 		st, d0 = s.st, (d[0] if d else 0)
 		ch = True
-		if c in BLOCKS:
+		if c in BLOCKS and st[BLOCKS[c]] is None:
+			ch = False
+		elif c in BLOCKS:
 			k = BLOCKS[c]
 			n = len(st[k])
 			if d0 == 1 and len(d) > n:
@@ -175,6 +178,8 @@ class Ecu:
 			if d0 == 0:
 				s.send(0x97, st['adapt'])
 				s.send(0x99, [len(st['syserr']), 1, 0, 0] + st['syserr'])
+		elif c == 0x21:
+			st['obd']['corr'] = [0] * 17
 		elif c == 0x32:
 			if d0 == 1 and len(d) >= 11:
 				st['obdclr'] = [d[1], 7, 0] + d[3:11]
@@ -193,7 +198,7 @@ class Ecu:
 			ch = False
 			r = s.reply(c, d)
 			if r is None:
-				if c not in (0x06, 0x07, 0x0B, 0x0F, 0x21):
+				if c not in (0x06, 0x07, 0x0B, 0x0F):
 					sys.stderr.write('ecu: ignored %02X %s\n' % (c, bytes(d).hex()))
 			else:
 				s.send(*r)
@@ -293,7 +298,7 @@ class Ecu:
 		lam = 5 + abs(t % 20 - 10) * 4  # narrow-band sensor, 0.1..0.9 V
 		o = [random.randint(-3, 3), 2, 90 + random.randint(-40, 40)] if s.obd else [0, 0, 0]
 		d = [tp >> 8, tp, rpm >> 8, rpm, lam, 60, s.fuel, tg >> 8, tg, 16, 64, 48, 40, s.mask, s.valve, 0,
-		     1 << (t % ncyl), 100, 0x44, 138, 35] + [255] * 8 + o + [0x87 if s.obd else 0, 0, 0, 0]
+		     1 << (t % ncyl), 100, 0x44, 138, 35] + [255] * 8 + o + [0x8F if s.obd else 0, 0, 0, 0]
 		s.send(0x84, d)
 
 	def obd_values(s):

@@ -36,7 +36,13 @@ namespace Drabetra.Tests
 			File.Delete(Port);
 		}
 
-		public void Dispose() { Stop(); File.Delete(State); }
+		// Closes the windows a test left open (also when it failed), then stops the stand-in.
+		public void Dispose()
+		{
+			foreach (Form f in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms))) f.Close();
+			Stop();
+			File.Delete(State);
+		}
 
 		static string FindRoot()
 		{
@@ -121,6 +127,7 @@ namespace Drabetra.Tests
 		public static Form1 Open(string language = "English", string port = null)
 		{
 			File.WriteAllLines(InitPath, new[] { port ?? Ecu.Port, language, "0", "0" });
+			Set(typeof(Form1), "FL_Connected", false);
 			Form1 f = new Form1();
 			f.Show();
 			return f;

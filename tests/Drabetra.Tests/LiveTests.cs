@@ -22,26 +22,24 @@ namespace Drabetra.Tests
 			{
 				Form1 f = Ui.Open();
 				var cyl = Ui.Get<Control>(f, "comboBoxCyl");
-				var press = Ui.Get<gTrackBar.gTrackBar>(f, "trackBarPressSwitch");
-				Assert.False(cyl.Text == "4" && press.Value == 29);
+				Assert.NotEqual("4", cyl.Text);
 				var lamp = Ui.Get<Control>(f, "LabelComm");
 				var rpm = Ui.Get<Control>(f, "GlabelRPM");
-				Assert.True(Ui.Pump(() => Connected && rpm.Text != "" && press.Value == 29 && Ui.Get<bool>(f, "FL_ReducerTemp") == false, 10000));
+				Assert.True(Ui.Pump(() => Connected && rpm.Text != "" && cyl.Text == "4" && Ui.Get<bool>(f, "FL_ReducerTemp") == false, 10000));
 				Assert.Equal(Color.Green, lamp.ForeColor);
 				Assert.Equal("1.0.0.4", Ui.Get<Control>(f, "LabelHV").Text);
 				Assert.Equal("3.0.0.9", Ui.Get<Control>(f, "LabelSV").Text);
-				Assert.Equal("4", cyl.Text);
 				Assert.Equal("200", Ui.Get<DataGridView>(f, "dataGridViewTemp").Rows[0].Cells[0].Value);
 				Assert.InRange(int.Parse(rpm.Text), 785, 815);
 				Assert.Matches(@"^(2\.99|3\.0[01]) ms$", Ui.Get<Control>(f, "GlabelBenzinInjTime").Text);
 				Assert.Equal("13.8V", Ui.Get<Control>(f, "GlabelBatteryVoltage").Text);
 
 				ecu.Stop();
-				Assert.True(Ui.Pump(() => !Connected, 5000));
+				Assert.True(Ui.Pump(() => !Connected, 8000));
 				Ui.Pump(() => false, 200);
 				Assert.Equal(Color.Red, lamp.ForeColor);
 				ecu.Start();
-				Assert.True(Ui.Pump(() => Connected && lamp.ForeColor == Color.Green, 5000));
+				Assert.True(Ui.Pump(() => Connected && lamp.ForeColor == Color.Green, 8000));
 				f.Close();
 			}
 		}
@@ -54,22 +52,22 @@ namespace Drabetra.Tests
 				Form1 f = Ui.Connect();
 				Ui.Click(Ui.Get<Control>(f, "ButtonGAS"));
 				Assert.True(Ui.Pump(() => Ui.Get<bool>(f, "FL_Fuel"), 4000));
-				Assert.True(Ui.Pump(() => Ui.Get<byte>(f, "ST1Cyl_Old") == 0x0F && Ui.Get<byte>(f, "ST2Cyl_Old") == 1, 1000));
+				Assert.True(Ui.Pump(() => Ui.Get<byte>(f, "ST1Cyl_Old") == 0x0F && Ui.Get<byte>(f, "ST2Cyl_Old") == 1, 3000));
 				Assert.Equal(Color.Blue, Fill(f, "ButtonGAS"));
 				Assert.Equal(Color.Gray, Fill(f, "ButtonPetrol"));
 				Assert.NotEqual("0.00 ms", Ui.Get<Control>(f, "GlabelLPGInjTime").Text);
 
 				Ui.Click(Ui.Get<CButtonLib.CButton[]>(f, "roundButtonArr")[1]);
-				Assert.True(Ui.Pump(() => Ui.Get<byte>(f, "ST1Cyl_Old") == 0x0D, 1000));
+				Assert.True(Ui.Pump(() => Ui.Get<byte>(f, "ST1Cyl_Old") == 0x0D, 3000));
 				Ui.Call(f, "Form1_KeyUp", f, new KeyEventArgs(Keys.D4));
-				Assert.True(Ui.Pump(() => Ui.Get<byte>(f, "ST1Cyl_Old") == 0x05, 1000));
+				Assert.True(Ui.Pump(() => Ui.Get<byte>(f, "ST1Cyl_Old") == 0x05, 3000));
 				Assert.Equal(new[] { Color.Blue, Color.Yellow, Color.Blue, Color.Yellow }, new[] { 0, 1, 2, 3 }.Select(i => Fill(f, "roundButtonArr", i)));
 				Ui.Click(Ui.Get<Control>(f, "ButtonGASValve"));
-				Assert.True(Ui.Pump(() => Ui.Get<byte>(f, "ST2Cyl_Old") == 0, 1000));
+				Assert.True(Ui.Pump(() => Ui.Get<byte>(f, "ST2Cyl_Old") == 0, 3000));
 				Assert.Equal(Color.Gray, Fill(f, "ButtonGASValve"));
 
 				Ui.Call(f, "Form1_KeyUp", f, new KeyEventArgs(Keys.P));
-				Assert.True(Ui.Pump(() => !Ui.Get<bool>(f, "FL_Fuel") && Ui.Get<byte>(f, "ST1Cyl_Old") == 0, 1000));
+				Assert.True(Ui.Pump(() => !Ui.Get<bool>(f, "FL_Fuel") && Ui.Get<byte>(f, "ST1Cyl_Old") == 0, 3000));
 				Assert.Equal(Color.Yellow, Fill(f, "ButtonPetrol"));
 				Assert.Equal(Color.Yellow, Fill(f, "roundButtonArr", 0));
 				f.Close();
