@@ -25,8 +25,7 @@ namespace Drabetra.Tests
 			using (new Ecu())
 			{
 				Form1 f = Ui.Connect();
-				Ui.Pump(() => Ui.Get<Control>(f, "comboBoxPower").Text != "" && Ui.Get<int>(f, "ReadTable_TimeOut") == 0); // the read-out is done
-				Ui.Pump(() => false, 500);
+				Ui.ReadOut(f);
 				Ui.Get<RadioButton>(f, "radioButtonCyl4").Checked = true;
 				Ui.Get<RadioButton>(f, "radioButton70hp").Checked = true;   // index 0: the calculator starts on 100 HP
 				Ui.Get<RadioButton>(f, "radioButtonGAMA01").Checked = true; // 1.50 bar

@@ -33,8 +33,7 @@ namespace Drabetra.Tests
 		{
 			Ui.Set(typeof(Form1), "FL_Connected", false);
 			Form1 f = Ui.Connect();
-			Ui.Pump(() => Ui.Get<Control>(f, "comboBoxRail").Text != "");
-			Ui.Pump(() => false, 500);
+			Ui.ReadOut(f);
 			return f;
 		}
 

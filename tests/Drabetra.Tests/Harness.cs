@@ -133,6 +133,12 @@ namespace Drabetra.Tests
 			return f;
 		}
 
+		// Waits until the connect read-out has ended with the last MAP page.
+		public static bool ReadOut(Form1 f)
+		{
+			return Pump(() => Get<byte[]>(f, "Cmd18")[2] == 11 && Get<int>(f, "ReadTable_TimeOut") == 0, 15000) && !Pump(() => false, 300);
+		}
+
 		public static Form1 Connect(string language = "English")
 		{
 			Form1 f = Open(language);
