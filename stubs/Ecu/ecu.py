@@ -3,7 +3,7 @@
 
 Usage: python3 ecu.py /dev/ttyUSB0 [--state FILE] [--flash FILE]
 Opens a pty, links the port name to it, prints "ready <port>" and serves the main protocol
-and the bootloader as the program's code implements them (see /work/shared/gaps/protocol.md).
+and the bootloader as the program's code implements them.
 """
 import argparse, fcntl, json, math, os, random, select, signal, struct, sys, termios, time, tty
 

@@ -25,7 +25,7 @@ int open(const char *path, int fl, ...)
 	int fd = real(path, fl, mode);
 	if (fd < 0 || fd >= 1024) return fd;
 	tty[fd] = !strncmp(path, "/dev/tty", 8) && path[8];
-	if (tty[fd]) { snprintf(port, sizeof port, "%s", path); cur = fd; }
+	if (tty[fd]) { if (path != port) snprintf(port, sizeof port, "%s", path); cur = fd; }
 	else if (fd == cur) cur = -1;
 	return fd;
 }

@@ -16,7 +16,7 @@ namespace Drabetra.Tests
 		}
 
 		[Fact]
-		public void ConnectReadsTheEcuOutFollowsItsLivePacketsAndComesBackAfterALinkLoss()
+		public void ConnectReadsTheEcuOutFollowsItsLivePacketsAndComesBackAfterEachLinkLoss()
 		{
 			using (var ecu = new Ecu("{\"ver\":[4,1,0,0,4,3,0,0,9],\"rtemp\":[200,100,60,30,5]}"))
 			{
@@ -34,12 +34,15 @@ namespace Drabetra.Tests
 				Assert.Matches(@"^(2\.99|3\.0[01]) ms$", Ui.Get<Control>(f, "GlabelBenzinInjTime").Text);
 				Assert.Equal("13.8V", Ui.Get<Control>(f, "GlabelBatteryVoltage").Text);
 
-				ecu.Stop();
-				Assert.True(Ui.Pump(() => !Connected, 8000));
-				Ui.Pump(() => false, 200);
-				Assert.Equal(Color.Red, lamp.ForeColor);
-				ecu.Start();
-				Assert.True(Ui.Pump(() => Connected && lamp.ForeColor == Color.Green, 8000));
+				for (int i = 0; i < 3; i++)
+				{
+					ecu.Stop();
+					Assert.True(Ui.Pump(() => !Connected, 8000));
+					Ui.Pump(() => false, 200);
+					Assert.Equal(Color.Red, lamp.ForeColor);
+					ecu.Start();
+					Assert.True(Ui.Pump(() => Connected && lamp.ForeColor == Color.Green, 8000));
+				}
 				f.Close();
 			}
 		}
