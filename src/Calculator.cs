@@ -25,8 +25,8 @@ namespace Drabetra
             { comboBoxReducerCalc.SelectedIndex = 0; }
 
             short[] CBP_Items = { 60, 80, 120, 180, 220, 280, 330 };
-            // Both index 0 and a negative index fall back to 100 HP.
-            if (Form1.CBP_SI > 0)
+            // A negative index falls back to 100 HP.
+            if (Form1.CBP_SI >= 0)
             { trackBarPowerCalcN.Value = CBP_Items[Form1.CBP_SI]; }
             else
             { trackBarPowerCalcN.Value = 100; }

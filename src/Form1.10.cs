@@ -16,7 +16,7 @@ namespace Drabetra
         /// </summary>
         private void SetLabelKoefLocation()
         {
-            LabelKoef0.Location   = new Point(pictureBoxGraph.Location.X + 20 , pictureBoxGraph.Location.Y + (int)(aptkoef[1].Y / 1.8f) - 65);
+            LabelKoef0.Location   = new Point(pictureBoxGraph.Location.X + 20 , pictureBoxGraph.Location.Y + (int)(aptkoef[0].Y / 1.8f) - 65);
             LabelKoef5.Location   = new Point(pictureBoxGraph.Location.X + 95 , pictureBoxGraph.Location.Y + (int)(aptkoef[5].Y / 1.8f) - 65);
             LabelKoef10.Location  = new Point(pictureBoxGraph.Location.X + 170, pictureBoxGraph.Location.Y + (int)(aptkoef[10].Y / 1.8f) - 65);
             LabelKoef15.Location  = new Point(pictureBoxGraph.Location.X + 245, pictureBoxGraph.Location.Y + (int)(aptkoef[15].Y / 1.8f) - 65);
@@ -491,7 +491,8 @@ namespace Drabetra
         {
             // The measuring font must match the one used in toolTip1_Draw, or the text gets
             // clipped.
-            e.ToolTipSize = TextRenderer.MeasureText(toolTip1.GetToolTip(e.AssociatedControl), new Font("Arial", (float)16));
+            using (Font f = new Font("Arial", (float)16))
+                e.ToolTipSize = TextRenderer.MeasureText(toolTip1.GetToolTip(e.AssociatedControl), f);
         }
 
         private void toolTip1_Draw(object sender, DrawToolTipEventArgs e)
@@ -502,6 +503,7 @@ namespace Drabetra
             Strtooltip = e.ToolTipText;
             e.Graphics.DrawString(e.ToolTipText, f,
                 System.Drawing.Brushes.Black, new PointF(2, 2));
+            f.Dispose();
         }
 
         /// <summary>

@@ -47,30 +47,31 @@ namespace Drabetra
                 saveFileDialogAD.DefaultExt = "cng";
             }
             // The make text becomes a subfolder name. Characters that are not allowed in a path
-            // throw here, before the try block, so the "Bad File Name" message does not catch
-            // them.
-            AD = Path.Combine(AD, textBoxAutomobile.Text);
-            if (!Directory.Exists(AD))
-            {
-                Directory.CreateDirectory(AD);
-            }
-            // The dialog's filter, extension and folder are shared with the client save, so each
-            // save handler sets all of them again before showing it.
-            saveFileDialogAD.InitialDirectory = Path.GetFullPath(AD);
-            // The suggested name is model_enginetype. DefaultExt adds the extension when none is
-            // typed.
-            saveFileDialogAD.FileName = textBoxModel.Text + "_" + textBoxEngineType.Text;
-
+            // throw here, inside the try block, so the "Bad File Name" message reports them.
             try
             {
+                AD = Path.Combine(AD, textBoxAutomobile.Text);
+                if (!Directory.Exists(AD))
+                {
+                    Directory.CreateDirectory(AD);
+                }
+                // The dialog's filter, extension and folder are shared with the client save, so each
+                // save handler sets all of them again before showing it.
+                saveFileDialogAD.InitialDirectory = Path.GetFullPath(AD);
+                // The suggested name is model_enginetype. DefaultExt adds the extension when none is
+                // typed.
+                saveFileDialogAD.FileName = textBoxModel.Text + "_" + textBoxEngineType.Text;
+
                 if (saveFileDialogAD.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    // false overwrites any existing file. An exception thrown after the file opens
-                    // skips Close, and the handle stays open until finalization.
-                    StreamWriter SW = new StreamWriter(saveFileDialogAD.FileName, false);
-                    Write_AD(SW);
-                    SW.Flush();
-                    SW.Close();
+                    // false overwrites any existing file. The file is closed even when Write_AD
+                    // throws.
+                    using (StreamWriter SW = new StreamWriter(saveFileDialogAD.FileName, false))
+                    {
+                        Write_AD(SW);
+                        SW.Flush();
+                        SW.Close();
+                    }
                 }
             }
             catch
@@ -112,23 +113,25 @@ namespace Drabetra
             {
                 if (saveFileDialogAD.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    StreamWriter SW = new StreamWriter(saveFileDialogAD.FileName, false);
-                    Write_AD(SW);
+                    using (StreamWriter SW = new StreamWriter(saveFileDialogAD.FileName, false))
+                    {
+                        Write_AD(SW);
 
-                    // The marker separates the vehicle block from the client block, so a reader
-                    // can locate the customer fields after the variable-length vehicle data.
-                    SW.WriteLine("ClientData");
-                    SW.WriteLine(textBoxCustomerName.Text);
-                    SW.WriteLine(textBoxCarNumber.Text);
-                    SW.WriteLine(textBoxEngineNumber.Text);
-                    SW.WriteLine(textBoxKm.Text);
-                    // The date is written in the picker's display format, which depends on the
-                    // picker format and culture.
-                    SW.WriteLine(dateTimePicker1.Text);
-                    SW.WriteLine(textBoxAddInfoC.Text);
+                        // The marker separates the vehicle block from the client block, so a reader
+                        // can locate the customer fields after the variable-length vehicle data.
+                        SW.WriteLine("ClientData");
+                        SW.WriteLine(textBoxCustomerName.Text);
+                        SW.WriteLine(textBoxCarNumber.Text);
+                        SW.WriteLine(textBoxEngineNumber.Text);
+                        SW.WriteLine(textBoxKm.Text);
+                        // The date is written in the picker's display format, which depends on the
+                        // picker format and culture.
+                        SW.WriteLine(dateTimePicker1.Text);
+                        SW.WriteLine(textBoxAddInfoC.Text);
 
-                    SW.Flush();
-                    SW.Close();
+                        SW.Flush();
+                        SW.Close();
+                    }
                 }
             }
             catch

@@ -793,6 +793,8 @@ namespace Drabetra
                 case 2: radioButton150hp.Checked = true; break;
                 case 3: radioButton200hp.Checked = true; break;
                 case 4: radioButton250hp.Checked = true; break;
+                case 5: radioButton300hp.Checked = true; break;
+                case 6: radioButton350hp.Checked = true; break;
             }
             FL_DonotSend_HP = false;
             FL_DonotSend_Reducer = true;
@@ -896,8 +898,8 @@ namespace Drabetra
             RefreshTrackBarsTemp();
 
             UsingCable = mUsingCable;
-            // 0 and 1 choose the button caption from the language table, and anything above 1
-            // hides the group.
+            // 0 and 1 show the group and choose the button caption from the language table, and
+            // anything above 1 hides the group.
             if (UsingCable > 1)
             {
                 groupBoxUsingCable.Visible = false;
@@ -905,10 +907,12 @@ namespace Drabetra
             else if (UsingCable == 1)
             {
                 cButtonUsingCable.Text = Languages[SelLang, 184];
+                groupBoxUsingCable.Visible = true;
             }
             else
             {
                 cButtonUsingCable.Text = Languages[SelLang, 183];
+                groupBoxUsingCable.Visible = true;
             }
             // This is the same condition as the 1.18 check above, at least 123 + AddLenght fields.
             // So the m-values here are the ones that passed validation.
@@ -956,9 +960,9 @@ namespace Drabetra
                         { checkBoxSwtoPOpenPI.CheckState = System.Windows.Forms.CheckState.Unchecked; };
                         FL_DonotSend_SwtoPOpenPI = false;
                     }
-                    // Fields 124 and 125 are applied together, and only when the file reaches
-                    // field 125.
-                    if (StrArr.Length > (125 + AddLenght))
+                    // Fields 124 and 125 are applied in the same way, each only when the file
+                    // reaches it.
+                    if (StrArr.Length > (124 + AddLenght))
                     {
                         FL_DonotSend_BSHtoS = true;
                         if (mvar124 == 1)
@@ -966,6 +970,9 @@ namespace Drabetra
                         else
                         { checkBoxBSHtoS.CheckState = System.Windows.Forms.CheckState.Unchecked; };
                         FL_DonotSend_BSHtoS = false;
+                    }
+                    if (StrArr.Length > (125 + AddLenght))
+                    {
                         FL_DonotSend_BSPtoG = true;
                         if (mvar125 == 1)
                         { checkBoxBSPtoG.CheckState = System.Windows.Forms.CheckState.Checked; }

@@ -1030,6 +1030,7 @@ namespace Drabetra
             {
                 if (Timer_TempCorrSum == 1)
                 {
+                    Cmd1D[2] = 1;
                     // Unlike Cmd05, Cmd1D puts the high byte first. For example, 40*25 = 1000 goes
                     // out as 0x03, 0xE8.
                     buf16 = (Int16)(trackBarTempCorrSumLow.Value * 25);
@@ -1100,8 +1101,7 @@ namespace Drabetra
                 if (!FL_Connected)
                 {
                     TX_ISR(Cmd1E);
-                    // Byte 2 is set to 0 here to send a query, while the send above sets it to 1
-                    // through the values.
+                    // Byte 2 is set to 0 here to send a query, while the write above sets it to 1.
                     Cmd1D[2] = 0x00;
                     TX_ISR(Cmd1D);
                 }

@@ -1422,6 +1422,7 @@ namespace Drabetra
 
 												G_Li = Graphics.FromImage(pictureBoxLambda.Image);
 												G_Li.DrawLine(pen4, LXo, pictureBoxLambda.Height - LYo, LXn, pictureBoxLambda.Height - LYn);
+												G_Li.Dispose();
 												LXo = LXn; LYo = LYn;
 												pictureBoxLambda.Refresh();
 
@@ -2114,6 +2115,7 @@ namespace Drabetra
 												PressWork = RecBufData[0];
 												PressStep = RecBufData[1];
 												if (PressStep > 4) PressStep = 4;
+												if (PressStep < 1) PressStep = 1;
 												// PressWork outside 20..100 falls back to 60 and
 												// leaves the control as it is.
 												if ((PressWork < 20) || (PressWork > 100)) PressWork = 60; else numericUpDownWorkPress.Value = PressWork / (PressStep * 10.0m);
@@ -2707,7 +2709,7 @@ namespace Drabetra
 
 														ButtonOBDEClear.Visible = true;
 
-														listBoxOBDErrors.SelectedIndex = 0;
+														if (listBoxOBDErrors.Items.Count > 0) listBoxOBDErrors.SelectedIndex = 0;
 													}
 													textBoxOBDErrorsDescription2.Text = Languages[SelLang, 269];
 												}
@@ -3056,7 +3058,7 @@ namespace Drabetra
 
 																ButtonOBD_CLEAR_ERS.Visible = true;
 
-																listBoxOBDErrors.SelectedIndex = 0;
+																if (listBoxOBDErrors.Items.Count > 0) listBoxOBDErrors.SelectedIndex = 0;
 															}
 														}
 														else

@@ -83,9 +83,7 @@ namespace Drabetra
 			// preset, not as unknown.
 			if (Arr[1] == 0x00 && Arr[2] == 0x00 && Arr[3] == 0x00 && Arr[4] == 0x00)
 				return 4;
-			// The fourth byte tested here differs from the value preset 5 loads for
-			// trackBarThreeFour, so references set by that preset are reported as 255.
-			if (Arr[1] == 0xB5 && Arr[2] == 0x66 && Arr[3] == 0x3B && Arr[4] == 0x0F)
+			if (Arr[1] == 0xB5 && Arr[2] == 0x66 && Arr[3] == 0x3B && Arr[4] == 0x37)
 				return 5;
 			if (Arr[1] == 0x52 && Arr[2] == 0x3B && Arr[3] == 0x27 && Arr[4] == 0x0C)
 				return 6;
@@ -587,13 +585,12 @@ namespace Drabetra
             string Res = Convert.ToString(Math.Round(trackBarValue * 0.0196, 2));
             int ii = Res.Length;
 
-			// Pads to two decimals: "1.5" becomes "1.50" and "0" becomes "0,00". Both pads assume
-			// a one-digit integer part; the comma in the second one is fixed and does not follow
-			// the current culture.
+			// Pads to two decimals: "1.5" becomes "1.50" and "0" becomes "0.00", with the current
+			// culture's separator. Both pads assume a one-digit integer part.
 			if(ii == 3)
 				Res = Res + "0";
 			else if(ii == 1)
-				Res = Res + ",00";
+				Res = Res + System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator + "00";
 
             SLArr[indSLArr] = (Byte)trackBarValue;
 			// Every label refresh also restarts the sensor level send countdown, so preset loads

@@ -459,7 +459,7 @@ namespace Drabetra
         private void vScrollBar1_ValueChanged(object sender, System.EventArgs e)
         {
             // min and max are taken over all 32 points first, so the shift can be limited to keep
-            // every point inside 0.1..2.5.
+            // every point inside 1.0..2.5.
             decimal min = numericUpDownArr[0].Value, max = numericUpDownArr[0].Value, tmp;
             int i, j, k;
             for (i = 0; i < 32; i++)
@@ -493,7 +493,7 @@ namespace Drabetra
             else
             {
                 tmp = (decimal)HextoOne((byte)Math.Abs(j)) - 1;
-                if ((min - tmp) < (decimal)0.1)
+                if ((min - tmp) < (decimal)1)
                 {
                     tmp = --min;
                     if (tmp == (decimal)0)

@@ -722,13 +722,11 @@ namespace Drabetra
                         {
                             for (int i = 0; i < numcells; i++)
                             {
-                                ushort temp = TempTable[dataGridViewTemp.SelectedCells[i].ColumnIndex];                                
-                                // For a negative returnV, the cast to ushort wraps before the
-                                // addition. The sum then wraps modulo 65536, so for example 40 +
-                                // (-10) still comes to 30. The clamp to 1..255 applies only after
-                                // that.
-                                temp += (ushort)(mt.returnV);
-                                // Entries are kept in 1..255, so a result of zero is stored as 1.
+                                int temp = TempTable[dataGridViewTemp.SelectedCells[i].ColumnIndex];                                
+                                // The sum is signed, so for example 10 + (-20) comes to -10. The
+                                // clamp to 1..255 applies only after that.
+                                temp += mt.returnV;
+                                // Entries are kept in 1..255, so a result below 1 is stored as 1.
                                 if (temp < 1) temp = 1;
                                 if (temp > 255) temp = 255;
                                 TempTable[dataGridViewTemp.SelectedCells[i].ColumnIndex] = (byte)temp;
@@ -738,10 +736,10 @@ namespace Drabetra
                         {
                             for (int i = 0; i < numcells; i++)
                             {
-                                ushort temp = TempTable[dataGridViewTemp.SelectedCells[i].ColumnIndex];
-                                // The percentage is computed as an integer before the cast. For
-                                // example 120 with 10 gives 12, so the new value is 132.
-                                temp += (ushort)(temp * (mt.returnV) / 100);
+                                int temp = TempTable[dataGridViewTemp.SelectedCells[i].ColumnIndex];
+                                // The percentage is computed as an integer. For example 120 with
+                                // 10 gives 12, so the new value is 132.
+                                temp += temp * (mt.returnV) / 100;
                                 if (temp < 1) temp = 1;
                                 if (temp > 255) temp = 255;
                                 TempTable[dataGridViewTemp.SelectedCells[i].ColumnIndex] = (byte)temp;

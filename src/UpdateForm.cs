@@ -50,20 +50,20 @@ namespace Drabetra
             var checksum = new byte[16];
             var versions = new byte[16];
 
-            // Both 384 KB buffers are refilled with 0xFF, so addresses the new file does not cover
-            // never keep bytes from an earlier file.
-            for (int number = 0; number < 384 * 1024; number++)
-            {
-                Form1.Verifyarr[number] = 0xFF;
-                Form1.brarr[number] = 0xFF;
-            }
-
             openFileDialogUECU.InitialDirectory = System.Windows.Forms.Application.StartupPath;
             openFileDialogUECU.FileName = "";
             openFileDialogUECU.Filter = "Firmware Files(*.frw)|*.frw";
 
             if (openFileDialogUECU.ShowDialog() == DialogResult.OK)
             {
+                // Both 384 KB buffers are refilled with 0xFF, so addresses the new file does not cover
+                // never keep bytes from an earlier file.
+                for (int number = 0; number < 384 * 1024; number++)
+                {
+                    Form1.Verifyarr[number] = 0xFF;
+                    Form1.brarr[number] = 0xFF;
+                }
+
                 try
                 {
                     using (System.IO.StreamReader sr = new System.IO.StreamReader(openFileDialogUECU.FileName))
@@ -217,6 +217,7 @@ namespace Drabetra
                 catch
                 {
                     labelUpdate.Text = Form1.Languages[Form1.SelLang, 130];
+                    buttonSend.Visible = false;
                 }
             }
         }

@@ -142,5 +142,18 @@ namespace Drabetra.Tests
 			Assert.Equal(1.0M, n[0].Value);
 			f.Close();
 		}
+
+		[Fact]
+		public void ScrollBarMovesTheWholeCurveDownNoFurtherThanItsLowestPointAllows()
+		{
+			Form1 f = Offline();
+			NumericUpDown[] n = Nud(f);
+			for (int i = 0; i < 32; i++) n[i].Value = i == 5 ? 1.2M : 1.5M;
+			// down by 0.5 for the first point, cut to the 0.2 that point 5 has above 1.0
+			Ui.Get<VScrollBar>(f, "vScrollBar1").Value = 255;
+			Assert.Equal(new[] { 1.3M, 1.0M }, new[] { n[0].Value, n[5].Value });
+			Assert.All(n.Where((x, i) => i != 5), x => Assert.Equal(1.3M, x.Value));
+			f.Close();
+		}
 	}
 }

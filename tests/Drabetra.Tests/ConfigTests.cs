@@ -57,8 +57,10 @@ namespace Drabetra.Tests
 				Form1 f = Ready();
 				Choose(f, "comboBoxCyl", "radioButtonCyl6");
 				Bar(f, "trackBarTimeCyl").Value = 7;
+				Choose(f, "comboBoxSensorLevel", "radioButtonSL5");
 				Assert.True(Stored(ecu, 0x53, 3));
 				Assert.True(Stored(ecu, 0x33, 7));
+				Assert.True(Stored(ecu, 0x3C, 3, 0xB5, 0x66, 0x3B, 0x37));
 				f.Close();
 				ecu.Stop();
 				ecu.Start();
@@ -67,6 +69,7 @@ namespace Drabetra.Tests
 				Assert.Equal(6, Ui.Get<byte>(f, "BrCyl"));
 				Assert.Equal(7, Bar(f, "trackBarTimeCyl").Value);
 				Assert.Equal("7 sec", Text(f, "GlabelTimeCyl"));
+				Assert.True(Ui.Get<RadioButton>(f, "radioButtonSL5").Checked);
 				f.Close();
 			}
 		}

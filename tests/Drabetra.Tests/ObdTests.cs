@@ -47,7 +47,9 @@ namespace Drabetra.Tests
 		[Fact]
 		public void FaultCodesOfTheCarAndOfTheEcuReadAndClear()
 		{
-			using (new Ecu())
+			// Each list of codes starts with an empty (0000) code, which is left out.
+			using (new Ecu("{\"ecudtc\":[0,0,113,1,0,3],\"obd\":{\"variant\":3,\"supported\":[0,1,2,3,4,5,7,8],\"dtc\":[[0,0],[1,113],[3,0],[4,32]],"
+				+ "\"corr\":[0,1,2,3,4,5,4,3,2,1,0,-1,-2,-3,-2,-1,0],\"curve\":[120,160,20,25]}}"))
 			{
 				Form1 f = Connect(() => Ui.Open());
 				var tabs = Ui.Get<TabControl>(f, "tabControl1");

@@ -24,11 +24,11 @@ namespace Drabetra.Tests
 			return l.ToArray();
 		}
 
-		// Clicks Open and answers its file dialog (Mono's) with a file of the given lines.
+		// Clicks Open and answers its file dialog (Mono's) with a file of the given lines, or cancels it (null).
 		static void Open(UpdateForm d, string[] lines)
 		{
 			string p = Path.Combine(Path.GetTempPath(), "frw-test.frw");
-			File.WriteAllLines(p, lines);
+			if (lines != null) File.WriteAllLines(p, lines);
 			var t = new Timer { Interval = 50 };
 			t.Tick += (s, e) =>
 			{
@@ -37,7 +37,7 @@ namespace Drabetra.Tests
 					{
 						t.Dispose();
 						f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = p;
-						((Button)f.AcceptButton).PerformClick();
+						((Button)(lines == null ? f.CancelButton : f.AcceptButton)).PerformClick();
 						return;
 					}
 			};
@@ -112,6 +112,14 @@ namespace Drabetra.Tests
 				d.labelUpdate.Text = "";
 				Open(d, bad);
 				Assert.Equal(L[1, 130], d.labelUpdate.Text);
+				// After a good file, a cancelled dialog keeps it and a damaged file takes Send away.
+				Open(d, Frw(4, 7));
+				Open(d, null);
+				Assert.Equal("4 1.0.0.3 3.0.0.7 True", Shown(d));
+				Assert.Equal(Data, Form1.brarr.Take(512));
+				Open(d, bad);
+				Assert.Equal(L[1, 130], d.labelUpdate.Text);
+				Assert.False(d.buttonSend.Visible);
 				d.Close();
 				f.Close();
 			}
