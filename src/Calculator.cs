@@ -94,10 +94,10 @@ namespace Drabetra
         private void comboBoxReducerCalc_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The presets must stay in the same order as the reducer list items.
-            int[] PSI = { 150, 130, 160, 150, 180, 140, 110, 120, 100, 130, 150 };
+            int[] ReducerPressures = { 150, 130, 160, 150, 180, 140, 110, 120, 100, 130, 150 };
             if (comboBoxReducerCalc.SelectedIndex >= 0)
             {
-                trackBarReducerCalcN.Value = PSI[(byte)comboBoxReducerCalc.SelectedIndex];
+                trackBarReducerCalcN.Value = ReducerPressures[(byte)comboBoxReducerCalc.SelectedIndex];
             }
         }
 

@@ -380,18 +380,18 @@ namespace Drabetra
             }//Коэффициенты MAP
             // Fields 57..72 are the 16 rows of the MAP table. Each row is 24 hex characters,
             // giving 12 bytes. Bad or missing pairs become 0, as above.
-            Byte[,] MAPTabl = new Byte[16, 12];
+            Byte[,] mMAPTable = new Byte[16, 12];
             if (0 == 0)
             {
                 for (int j = 0; j < 16; j++)
                 {
-                    String MAPTable = StrArr[j + 57];
+                    String MAPRow = StrArr[j + 57];
                     Byte vbyte;
                     for (int i = 0; i < 24; i = i + 2)
                     {
-                        try { vbyte = Byte.Parse(MAPTable.Substring(i, 2), System.Globalization.NumberStyles.HexNumber); }
+                        try { vbyte = Byte.Parse(MAPRow.Substring(i, 2), System.Globalization.NumberStyles.HexNumber); }
                         catch { vbyte = 0; }
-                        MAPTabl[j, i / 2] = vbyte;
+                        mMAPTable[j, i / 2] = vbyte;
                     }
                 }
             }//Таблица MAP
@@ -864,7 +864,7 @@ namespace Drabetra
             {
                 for (Int32 j = 0; j < 12; j++)
                 {
-                    MAPTable[i, j] = MAPTabl[i, j];
+                    MAPTable[i, j] = mMAPTable[i, j];
                 }
             }
             FillMyGrid();

@@ -992,7 +992,7 @@ namespace Drabetra
 
         private void listBoxOBDErrors_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool getout = false;
+            bool found = false;
             // The loop does not stop on a match, so if two entries share a code, the last matching
             // description is the one shown.
             for (int i = 0; i < LanguagesOBD.GetLength(1); i++)
@@ -1002,9 +1002,9 @@ namespace Drabetra
                 // Substring throws. If nothing is selected, SelectedItem is null and ToString
                 // throws.
                 if(string.Equals(listBoxOBDErrors.SelectedItem.ToString(), LanguagesOBD[1,i].Substring(0,5)))
-                {textBoxOBDErrorsDescription.Text = LanguagesOBD[1, i];  getout = true;}
+                {textBoxOBDErrorsDescription.Text = LanguagesOBD[1, i];  found = true;}
             }
-            if (!getout) textBoxOBDErrorsDescription.Text = "Unknown Error";
+            if (!found) textBoxOBDErrorsDescription.Text = "Unknown Error";
         }
         #endregion
 

@@ -361,7 +361,7 @@ namespace Drabetra
 
         /// <summary>
         /// Parses bootloader replies from the ring buffer between ReadPtrBoot and WritePtrBoot.
-        /// rrrBoot is the state: 0 idle (bytes dropped), 1 wait for the first 0x55, 2 wait for the
+        /// RxStateBoot is the state: 0 idle (bytes dropped), 1 wait for the first 0x55, 2 wait for the
         /// second 0x55, 3 in payload, 4 the byte after a 0x05 escape.
         /// </summary>
         private void GetCommand()
@@ -370,13 +370,13 @@ namespace Drabetra
             {
                 this.RXByte = this.RecBufWorkBoot[this.ReadPtrBoot];
                 this.ReadPtrBoot++;
-                switch (rrrBoot)
+                switch (RxStateBoot)
                 {
                     case 1:
                         {
                             if (this.RXByte == 85)
                             {
-                                rrrBoot = 2;
+                                RxStateBoot = 2;
                             }
 
                             this.DataRdyBoot = false;
@@ -389,13 +389,13 @@ namespace Drabetra
                         {
                             if (this.RXByte == 85)
                             {
-                                rrrBoot = 3;
+                                RxStateBoot = 3;
                                 this.checksum = 0;
                                 this.dataCount = 0;
                             }
                             else
                             {
-                                rrrBoot = 1;
+                                RxStateBoot = 1;
                             }
 
                             continue;
@@ -416,7 +416,7 @@ namespace Drabetra
                                             // frame arrived intact, and negating 0 leaves 0.
                                             this.checksum = (byte)(~this.checksum + (byte)1);
                                             this.DataRdyBoot = this.checksum == 0 ? true : false;
-                                            rrrBoot = 1;
+                                            RxStateBoot = 1;
                                             if (this.DataRdyBoot)
                                             {
                                                 this.Rx_CmdBoot = this.buffer[0];
@@ -566,10 +566,10 @@ namespace Drabetra
                                                     //Rx_CmdBoot == 9
                                                     case 9:
                                                         {
-                                                            // Command 9 answers RESET. Setting rrrBoot to 0 ends
+                                                            // Command 9 answers RESET. Setting RxStateBoot to 0 ends
                                                             // the boot session, so later bytes are ignored.
                                                             CounterRESET = 0;
-                                                            rrrBoot = 0;
+                                                            RxStateBoot = 0;
                                                             FL_StartBoot = false;
                                                             FL_Connected = false;
 
@@ -591,7 +591,7 @@ namespace Drabetra
                                     // if it is 0x55, 0x04 or 0x05.
                                     case 5:
                                         {
-                                            rrrBoot = 4;
+                                            RxStateBoot = 4;
                                             continue;
                                         }
 
@@ -599,7 +599,7 @@ namespace Drabetra
                                     // byte is also 0x55, a new frame starts.
                                     case 85:
                                         {
-                                            rrrBoot = 2;
+                                            RxStateBoot = 2;
                                             continue;
                                         }
 
@@ -615,7 +615,7 @@ namespace Drabetra
                             }
                             else
                             {
-                                rrrBoot = 1;
+                                RxStateBoot = 1;
                             }
 
                             continue;
@@ -627,18 +627,18 @@ namespace Drabetra
                             {
                                 this.checksum += this.RXByte;
                                 this.buffer[this.dataCount++] = this.RXByte;
-                                rrrBoot = 3;
+                                RxStateBoot = 3;
                                 continue;
                             }
                             else
                             {
-                                rrrBoot = 1;
+                                RxStateBoot = 1;
                             }
 
                             continue;
                         }
 
-                    // State 0 drains the buffer without parsing until a boot session sets rrrBoot
+                    // State 0 drains the buffer without parsing until a boot session sets RxStateBoot
                     // again.
                     case 0:
                         {
@@ -647,7 +647,7 @@ namespace Drabetra
 
                     default:
                         {
-                            rrrBoot = 0;
+                            RxStateBoot = 0;
                             continue;
                         }
                 }
@@ -878,13 +878,13 @@ namespace Drabetra
                 do
                 {
                     i--;
-                    decimal Delta = this.numericUpDownArr[i + 1].Value - DownStep;
-                    if (Delta < 1)
+                    decimal LowerKoef = this.numericUpDownArr[i + 1].Value - DownStep;
+                    if (LowerKoef < 1)
                     {
-                        Delta = 1;
+                        LowerKoef = 1;
                     }
 
-                    this.numericUpDownArr[i].Value = Delta;
+                    this.numericUpDownArr[i].Value = LowerKoef;
                 } while (i != 0);
             }
         }
@@ -896,7 +896,7 @@ namespace Drabetra
         /// </summary>
         public void MakeMAPTable()
         {
-            float BaseCoef, Pressure;
+            float BaseCoef, CellCoef;
             float[,] MAPMatrix = new[,]
             {
                 { 1f, 1f, 1f, 1f, 1f, 1f, 1.01F, 1.01F, 1.02F, 1.02F, 1.03F, 1.03F },
@@ -922,8 +922,8 @@ namespace Drabetra
                 BaseCoef = this.HextoOne(this.akoefWork[i * 2]);
                 for (int y = 0; y < 12; y++)
                 {
-                    Pressure = BaseCoef * MAPMatrix[i, y];
-                    this.MAPTable[i, y] = this.OnetoHex((decimal)Pressure);
+                    CellCoef = BaseCoef * MAPMatrix[i, y];
+                    this.MAPTable[i, y] = this.OnetoHex((decimal)CellCoef);
                 }
             }
 
@@ -945,24 +945,24 @@ namespace Drabetra
         /// </summary>
         public void MakeCurve()
         {
-            int TempPowerHP = this.PowerHP / this.BrCyl;
+            int PowerPerCyl = this.PowerHP / this.BrCyl;
             float CalcKoef = this.HextoOne(this.akoefWork[this.Benzin_CK]);
             byte RPMMode = 0;
-            byte PetrolTimeAverage;
+            byte MaxPetrolCell;
             float AproxMin, AproxMax;
 
 
-            if (TempPowerHP < 20)
+            if (PowerPerCyl < 20)
             {
                 RPMMode = 0;
             }
 
-            if ((TempPowerHP >= 20) && (TempPowerHP <= 32))
+            if ((PowerPerCyl >= 20) && (PowerPerCyl <= 32))
             {
                 RPMMode = 1;
             }
 
-            if (TempPowerHP > 32)
+            if (PowerPerCyl > 32)
             {
                 RPMMode = 2;
             }
@@ -994,14 +994,14 @@ namespace Drabetra
             this.labelKoef2.Text = "OK";
             // The maximum petrol time becomes a cell index capped at 31. For MaxPetrolTime 12, 12
             // / 0.78 = 15.38, so cell 15.
-            PetrolTimeAverage = (byte)(this.MaxPetrolTime / 0.78f);
-            if (PetrolTimeAverage > 31)
+            MaxPetrolCell = (byte)(this.MaxPetrolTime / 0.78f);
+            if (MaxPetrolCell > 31)
             {
-                PetrolTimeAverage = 31;
+                MaxPetrolCell = 31;
             }
 
             AproxMin = this.MinPetrolTime * CalcKoef;
-            AproxMax = this.MaxPetrolTime * this.HextoOne(this.akoefWork[PetrolTimeAverage]);
+            AproxMax = this.MaxPetrolTime * this.HextoOne(this.akoefWork[MaxPetrolCell]);
 
             if ((this.checkBoxRPM2.CheckState == CheckState.Checked) && (this.checkBoxFG.CheckState == CheckState.Unchecked))
             {
@@ -1114,7 +1114,7 @@ namespace Drabetra
                             {
                                 this.Fail(Languages[(int)(SelLang), 48]);
                             }
-                            else if ((this.FL_ReducerTemp == true) && (this.TempTemp < 50))
+                            else if ((this.FL_ReducerTemp == true) && (this.ReducerTemp < 50))
                             {
                                 this.Fail(Languages[(int)(SelLang), 49]);
                             }
@@ -1173,10 +1173,10 @@ namespace Drabetra
                     case 4:
                         {
                             this.labelKoef2.Text = Languages[(int)(SelLang), 143];
-                            // Var25 and Var10 allow two out-of-range results to be retried at 1.4
-                            // or 1.1 before the hard limits of 2.5 and 1 apply.
-                            this.Var25 = 2;
-                            this.Var10 = 2;
+                            // KoefHighRetries and KoefLowRetries allow two out-of-range results to be
+                            // retried at 1.4 or 1.1 before the hard limits of 2.5 and 1 apply.
+                            this.KoefHighRetries = 2;
+                            this.KoefLowRetries = 2;
                             break;
                         }
 
@@ -1217,26 +1217,26 @@ namespace Drabetra
                                     NewKoef *= (decimal)this.HextoOne(this.akoefWork[this.Benzin_CK]);
                                     if (NewKoef > (decimal)2.5)
                                     {
-                                        if (this.Var25 == 0)
+                                        if (this.KoefHighRetries == 0)
                                         {
                                             NewKoef = (decimal)2.5;
                                         }
                                         else
                                         {
-                                            this.Var25--;
+                                            this.KoefHighRetries--;
                                             NewKoef = (decimal)1.4;
                                         }
                                     }
 
                                     if (NewKoef < (decimal)1)
                                     {
-                                        if (this.Var10 == 0)
+                                        if (this.KoefLowRetries == 0)
                                         {
                                             NewKoef = (decimal)1;
                                         }
                                         else
                                         {
-                                            this.Var10--;
+                                            this.KoefLowRetries--;
                                             NewKoef = (decimal)1.1;
                                         }
                                     }

@@ -63,7 +63,7 @@ namespace Drabetra
 		byte[] RecBufData = new byte[512];
 		byte[] TxBuf = new byte[256];
 		byte WritePtr, ReadPtr, WritePtrBoot, ReadPtrBoot;
-		byte rrr, rrr2, MSGLenght, MSGLenght2, Rx_Cmd, CRCR;
+		byte RxState, RxDataPos, MSGLenght, MSGLenght2, Rx_Cmd, CRCR;
 		bool FL_FSYN, DataRdy;
 
 		// Bootloader
@@ -72,7 +72,7 @@ namespace Drabetra
 		byte checksum, RXByte, Rx_CmdBoot;
 		bool DataRdyBoot;
 		uint CurPtr, CurPtrV;
-		public static byte rrrBoot;
+		public static byte RxStateBoot;
 		public static byte[] brarr = new byte[384 * 1024];
 		public static byte[] Verifyarr = new byte[384 * 1024];
 		public static uint[] brarrAdr = new uint[1537];
@@ -114,7 +114,7 @@ namespace Drabetra
 		int Timer_PressSwitch, Timer_TimeCyl, Timer_SecPPH, Timer_PWM, Timer_Overlap, Timer_SLDelay, Timer_SensorLevel, Timer_SelfCleaning, Timer_LowRes, Timer_TempGtoP, Timer_PressCorr, Timer_TempCorr;
 		int Timer_TempCorrSum, Timer_GPHigh, Timer_GPLow, Timer_OBDRPM, Timer_OBDEClear, Timer_OBDCorr, Timer_OBDTest, Timer_Koef, Timer_01Sec, Timer_04Sec, Timer_Cycle;
 		int br1, br2, br3, TimerOBDConnecting, CounterOBDConnect, TimeoutOBDConnect, CounterOBDVariant, TimeoutOBDVariant, CounterOBDGetConfig, TimeoutOBDGetConfig, CounterReducerTemp, TimeoutReducerTemp;
-		int ReadTable_TimeOut, TimeOutLoad, Alg_Step, Alg_Timeout, Alg_Delay, Var10, Var25, BrMinPetrolTime, Equ_Cnt, Cyl_Cnt, PressWorkSum, PressWorkBr;
+		int ReadTable_TimeOut, TimeOutLoad, Alg_Step, Alg_Timeout, Alg_Delay, KoefLowRetries, KoefHighRetries, BrMinPetrolTime, Equ_Cnt, Cyl_Cnt, PressWorkSum, PressWorkBr;
 		byte BrLowPr;
 
 		// Measured values and settings
@@ -123,8 +123,8 @@ namespace Drabetra
 		float HighRange = 25f; // not set by any line: the 0..25 ms scale
 		short RPM, TempCorrSumLow, TempCorrSumHigh, PowerHP;
 		int RPM_Old2, WorkKoef, WorkKoef_Old, tmpInt, len;
-		sbyte TempTemp;
-		byte Benzin_CK, BrCyl, Press_Type, Curr_PSensorBox, ST1Cyl_Old, ST2Cyl_Old, Cyl_Old, RBD, SWVers, MinSelColumn, MaxSelColumn, OBD_Test, SEParamLevel;
+		sbyte ReducerTemp;
+		byte Benzin_CK, BrCyl, Press_Type, Curr_PSensorBox, ST1Cyl_Old, ST2Cyl_Old, Cyl_Old, BatteryRaw, SWVers, MinSelColumn, MaxSelColumn, OBD_Test, SEParamLevel;
 		uint FwVersion, WorkedTime;
 		ushort Mask_OBD_config, Mask_OBD_config_W, Mask_OBD_support, OBD_AV_SET_Mask, OBD_AV_SET_Mask_Old, Mask_SysErrors;
 		int CBSL_SI;

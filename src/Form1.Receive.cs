@@ -83,7 +83,7 @@ namespace Drabetra
 				}
 
 				// The bootloader parser runs before the main parser sees the same bytes, so its
-				// state is up to date when the switch below checks rrrBoot.
+				// state is up to date when the switch below checks RxStateBoot.
 				GetCommand();
 
 				for (ISRCount = 0; ISRCount < _nLength; ISRCount++)          // отдаем данные для Lorrovik
@@ -111,7 +111,7 @@ namespace Drabetra
 						}
 						else
 						{
-							// After a second 0x55 the code falls through with i = 0x55 and rrr
+							// After a second 0x55 the code falls through with i = 0x55 and RxState
 							// unchanged, so a frame in progress takes in one literal 0x55 data
 							// byte. This is how 0x55 inside a payload gets through.
 							FL_FSYN = false;                                // 0x55 0x55 подряд -> нет синхронизации
@@ -124,20 +124,20 @@ namespace Drabetra
 						// the command byte.
 						if (FL_FSYN)
 						{
-							rrr = 0x01;                                     // синхронизация в норме 0x55 0x55
+							RxState = 0x01;                                     // синхронизация в норме 0x55 0x55
 							CRCR = 0;
 							DataRdy = false;
 						}
 						FL_FSYN = false;
 					}
 
-					// rrr states: 1 is the command byte, 2 is the length, 3 is the payload, 4 is
+					// RxState states: 1 is the command byte, 2 is the length, 3 is the payload, 4 is
 					// the checksum. Any other state drops the byte at the bottom of the loop.
-					switch (rrr)
+					switch (RxState)
 					{
 						case 0x01:
 							Rx_Cmd = i;
-							rrr++;
+							RxState++;
 							CRCR += i;
 							continue;
 						case 0x02:
@@ -145,23 +145,23 @@ namespace Drabetra
 							// full length for the handlers.
 							MSGLenght = i;                                          // Длина сообщения
 							MSGLenght2 = i;
-							rrr++;
+							RxState++;
 							// A zero length skips state 3 and goes straight to the checksum byte.
-							if (MSGLenght == 0) rrr++;
+							if (MSGLenght == 0) RxState++;
 							CRCR += i;
 							// The payload write index restarts for each frame.
-							rrr2 = 0;
+							RxDataPos = 0;
 							continue;
 							
 						case 0x03:
-							// rrr2 is not checked against the size of RecBufData. A length byte of
+							// RxDataPos is not checked against the size of RecBufData. A length byte of
 							// up to 255 fills that many entries.
-							RecBufData[rrr2] = i;                                //Записываем данные                                              
+							RecBufData[RxDataPos] = i;                                //Записываем данные                                              
 							CRCR += i;
-							rrr2++;
+							RxDataPos++;
 							MSGLenght--;
 							
-							if (MSGLenght == 0) rrr++;
+							if (MSGLenght == 0) RxState++;
 							continue;
 							
 						case 0x04:                                              // CRC
@@ -173,10 +173,10 @@ namespace Drabetra
 							DataRdy = (CRCR == i) ? true : false;                // Контроль КК ОК
 							if (DataRdy)
 							{
-								// Packets are handled here only when rrrBoot is 0. While the
+								// Packets are handled here only when RxStateBoot is 0. While the
 								// bootloader parser owns the link, packets that pass the check are
 								// dropped.
-								if (rrrBoot == 0)                                    // работаем с Бардолини
+								if (RxStateBoot == 0)                                    // работаем с Бардолини
 								{		
 									byte RX = Rx_Cmd;								// Rx_Cmd для switch
 									switch (RX)
@@ -1360,7 +1360,7 @@ namespace Drabetra
 													labelLambdaV.Text = tmpstr.Substring(0, len);
 												}
 
-												TempTemp = (sbyte)RecBufData[5];
+												ReducerTemp = (sbyte)RecBufData[5];
 												// Temperatures outside −40..125 °C are shown as "-".
 												if (((sbyte)RecBufData[5] > 125) || (((sbyte)RecBufData[5] < -40))) GlabelTempIzp.Text = "-";
 												else GlabelTempIzp.Text = System.Convert.ToString((sbyte)RecBufData[5]) + "\u00b0C";
@@ -1819,7 +1819,7 @@ namespace Drabetra
 
 												GlabelBatteryVoltage.Text = tmpstr.Substring(0, len) + "V";
 
-												RBD = RecBufData[19];
+												BatteryRaw = RecBufData[19];
 
 												//Temperature ECU
 
@@ -2774,8 +2774,8 @@ namespace Drabetra
 												RD_VER();
 
 												// After the boot-version reply, packets go to the
-												// bootloader path until rrrBoot is cleared again.
-												rrrBoot = 0x01;
+												// bootloader path until RxStateBoot is cleared again.
+												RxStateBoot = 0x01;
 
 												break;
 
@@ -3145,9 +3145,9 @@ namespace Drabetra
 							}
 							continue;
 					}
-					// Reached only when rrr is not 1 to 4. The state is reset so that only a fresh
+					// Reached only when RxState is not 1 to 4. The state is reset so that only a fresh
 					// sync can start a frame.
-					rrr = 0;
+					RxState = 0;
 				}
 			}
 		}

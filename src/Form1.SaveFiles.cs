@@ -23,10 +23,10 @@ namespace Drabetra
 
         private void buttonSaveAD_ClickButtonArea(object Sender, MouseEventArgs e)
         {
-            string AD = Path.Combine(Application.StartupPath, "AutomobileData");
-            if (!Directory.Exists(AD))
+            string autDataPath = Path.Combine(Application.StartupPath, "AutomobileData");
+            if (!Directory.Exists(autDataPath))
             {
-                Directory.CreateDirectory(AD);
+                Directory.CreateDirectory(autDataPath);
             }
             // The data folder is created even when the entered-data check then cancels the save.
             if (!Check_Entered())
@@ -50,14 +50,14 @@ namespace Drabetra
             // throw here, inside the try block, so the "Bad File Name" message reports them.
             try
             {
-                AD = Path.Combine(AD, textBoxAutomobile.Text);
-                if (!Directory.Exists(AD))
+                autDataPath = Path.Combine(autDataPath, textBoxAutomobile.Text);
+                if (!Directory.Exists(autDataPath))
                 {
-                    Directory.CreateDirectory(AD);
+                    Directory.CreateDirectory(autDataPath);
                 }
                 // The dialog's filter, extension and folder are shared with the client save, so each
                 // save handler sets all of them again before showing it.
-                saveFileDialogAD.InitialDirectory = Path.GetFullPath(AD);
+                saveFileDialogAD.InitialDirectory = Path.GetFullPath(autDataPath);
                 // The suggested name is model_enginetype. DefaultExt adds the extension when none is
                 // typed.
                 saveFileDialogAD.FileName = textBoxModel.Text + "_" + textBoxEngineType.Text;
@@ -86,10 +86,10 @@ namespace Drabetra
         /// </summary>
         private void buttonSaveCD_ClickButtonArea(object Sender, MouseEventArgs e)
         {
-            string AD = Path.Combine(Application.StartupPath, "ClientData");
-            if (!Directory.Exists(AD))
+            string cliDataPath = Path.Combine(Application.StartupPath, "ClientData");
+            if (!Directory.Exists(cliDataPath))
             {
-                Directory.CreateDirectory(AD);
+                Directory.CreateDirectory(cliDataPath);
             }
             if (!Check_Entered())
             {
@@ -103,7 +103,7 @@ namespace Drabetra
                 _ = MessageBox.Show(Languages[(int)SelLang, 80]);
                 return;
             }
-            saveFileDialogAD.InitialDirectory = Path.GetFullPath(AD);
+            saveFileDialogAD.InitialDirectory = Path.GetFullPath(cliDataPath);
             saveFileDialogAD.Filter = "Client File|*.cnt";
             saveFileDialogAD.DefaultExt = "cnt";
             // The suggested name is make_model_plate, for example "Car_X_AB123".

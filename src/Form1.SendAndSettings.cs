@@ -1020,10 +1020,10 @@ namespace Drabetra
 
         private void buttonCalibrate_Click(object sender, EventArgs e)
         {
-			// Scales the reading by 140/RBD and stores the result back in Volt_Call, so each click
-			// rescales the value already held. The cast keeps only the low 8 bits, and RBD of zero
+			// Scales the reading by 140/BatteryRaw and stores the result back in Volt_Call, so each click
+			// rescales the value already held. The cast keeps only the low 8 bits, and BatteryRaw of zero
 			// throws.
-			Volt_Call = (byte)(140 * Volt_Call / RBD);
+			Volt_Call = (byte)(140 * Volt_Call / BatteryRaw);
 
             Cmd05[0] = 0x05;
             Cmd05[1] = 0x03;

@@ -24,8 +24,8 @@ namespace Drabetra
         {
             // The conversion uses the current culture, so the decimal separator follows the system
             // locale.
-            string sss = Convert.ToString(((double)value * 0.1));
-            int i = sss.Length;
+            string str = Convert.ToString(((double)value * 0.1));
+            int i = str.Length;
             if (i > 3)
                 i = 3;
             // A whole number under 10 converts to a single character, so ".0" is added to keep the
@@ -33,9 +33,9 @@ namespace Drabetra
             if (i == 1)
             {
                 i = 3;
-                sss = sss + ".0";
+                str = str + ".0";
             }
-            return sss.Substring(0, i) + " ms";
+            return str.Substring(0, i) + " ms";
         }
         /// <summary>
         /// This is the signed form of StrMS01. A negative value carries a leading '-', so its
@@ -43,8 +43,8 @@ namespace Drabetra
         /// </summary>
         public string StrMS01S(Int16 value)
         {
-            string sss = Convert.ToString(((double)value * 0.1));
-            int i = sss.Length;
+            string str = Convert.ToString(((double)value * 0.1));
+            int i = str.Length;
             if (value >= 0)
             {
                 if (i > 3)
@@ -52,7 +52,7 @@ namespace Drabetra
                 if (i == 1)
                 {
                     i = 3;
-                    sss = sss + ".0";
+                    str = str + ".0";
                 }
             }
             else
@@ -64,10 +64,10 @@ namespace Drabetra
                 if (i == 2)
                 {
                     i = 4;
-                    sss = sss + ".0";
+                    str = str + ".0";
                 }
             }
-            return sss.Substring(0, i) + " ms";
+            return str.Substring(0, i) + " ms";
         }
         /// <summary>
         /// Formats a half-millisecond count. For example, 3 gives "1.5 ms", 20 gives "10" and is
@@ -75,8 +75,8 @@ namespace Drabetra
         /// </summary>
         public string StrMS05(UInt16 value)
         {
-            string sss = Convert.ToString(((double)value * 0.5));
-            int i = sss.Length;
+            string str = Convert.ToString(((double)value * 0.5));
+            int i = str.Length;
             if (i > 4)
                 i = 4;
             // A length of 2 means a whole two-digit number, which gets ".0" added. A single-digit
@@ -84,9 +84,9 @@ namespace Drabetra
             if (i == 2)
             {
                 i = 4;
-                sss = sss + ".0";
+                str = str + ".0";
             }
-            return sss.Substring(0, i) + " ms";
+            return str.Substring(0, i) + " ms";
         }
 
 
@@ -96,13 +96,13 @@ namespace Drabetra
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
-            StreamWriter swFerrari = new StreamWriter(Path.Combine(Application.StartupPath, "Init.txt"), false);
-            swFerrari.WriteLine(SPort);
-            swFerrari.WriteLine(SLanguage);
-            swFerrari.WriteLine(Mask_OBD_config_W);
-            swFerrari.WriteLine(Press_Type);
-            swFerrari.Flush();
-            swFerrari.Close();
+            StreamWriter swInit = new StreamWriter(Path.Combine(Application.StartupPath, "Init.txt"), false);
+            swInit.WriteLine(SPort);
+            swInit.WriteLine(SLanguage);
+            swInit.WriteLine(Mask_OBD_config_W);
+            swInit.WriteLine(Press_Type);
+            swInit.Flush();
+            swInit.Close();
 
             // These two commands go out last, just before the form closes.
             TX_ISR(Cmd69);
@@ -381,7 +381,7 @@ namespace Drabetra
                         up.labelUpdate.Text = Languages[SelLang, 126];
                         FL_StartBoot = false;
                         FL_Connected = false;
-                        rrrBoot = 0;
+                        RxStateBoot = 0;
                         up.buttonSend.Enabled = true;
                         up.buttonUpdateOpen.Enabled = true;
                     }
@@ -406,7 +406,7 @@ namespace Drabetra
                         up.labelUpdate.Text = Languages[SelLang, 126];
                         FL_StartBoot = false;
                         FL_Connected = false;
-                        rrrBoot = 0;
+                        RxStateBoot = 0;
                         up.buttonSend.Enabled = true;
                         up.buttonUpdateOpen.Enabled = true;
                     }
@@ -428,7 +428,7 @@ namespace Drabetra
                         up.labelUpdate.Text = Languages[SelLang, 126];
                         FL_StartBoot = false;
                         FL_Connected = false;
-                        rrrBoot = 0;
+                        RxStateBoot = 0;
                         up.buttonSend.Enabled = true;
                         up.buttonUpdateOpen.Enabled = true;
                     }
@@ -450,7 +450,7 @@ namespace Drabetra
                         up.labelUpdate.Text = Languages[SelLang, 126];
                         FL_StartBoot = false;
                         FL_Connected = false;
-                        rrrBoot = 0;
+                        RxStateBoot = 0;
                         up.buttonSend.Enabled = true;
                         up.buttonUpdateOpen.Enabled = true;
                     }
@@ -472,7 +472,7 @@ namespace Drabetra
                         up.labelUpdate.Text = Languages[SelLang, 126];
                         FL_StartBoot = false;
                         FL_Connected = false;
-                        rrrBoot = 0;
+                        RxStateBoot = 0;
                         up.buttonSend.Enabled = true;
                         up.buttonUpdateOpen.Enabled = true;
                     }
@@ -494,7 +494,7 @@ namespace Drabetra
                         up.labelUpdate.Text = Languages[SelLang, 126];
                         FL_StartBoot = false;
                         FL_Connected = false;
-                        rrrBoot = 0;
+                        RxStateBoot = 0;
                         up.buttonSend.Enabled = true;
                         up.buttonUpdateOpen.Enabled = true;
                     }

@@ -256,7 +256,7 @@ namespace Drabetra
             {
                 Form1.TimeoutRD_VER = 2;
                 Form1.CounterRD_VER = 4;
-                Form1.rrrBoot = 1;
+                Form1.RxStateBoot = 1;
             }
             // FL_Connected is set only after the branch above has read it.
             Form1.FL_Connected = true;
