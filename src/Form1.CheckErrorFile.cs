@@ -682,10 +682,10 @@ namespace Drabetra
             }
             // These four values are not range-checked above. They are assigned straight to the
             // track bars.
-            trackBarReserve.Value = (Int32)tB_CBSL[1];
-            trackBarOneFour.Value = (Int32)tB_CBSL[2];
-            trackBarTwoFour.Value = (Int32)tB_CBSL[3];
-            trackBarThreeFour.Value = (Int32)tB_CBSL[4];
+            trackBarReserve.Value = tB_CBSL[1];
+            trackBarOneFour.Value = tB_CBSL[2];
+            trackBarTwoFour.Value = tB_CBSL[3];
+            trackBarThreeFour.Value = tB_CBSL[4];
             Timer_SensorLevel = 00;
             FL_DonotSend_FG = true;
             if (Byte.Parse(StrArr[33], System.Globalization.NumberStyles.Integer) == 1)
@@ -875,17 +875,17 @@ namespace Drabetra
             // before the grid is refilled.
             for (Int32 i = 0; i < 11; i++)
             { PressCorrTable[i] = mPressCorrTable[i]; }
-            TrackBarPressCorrLow.Value = (Int32)mPressCorrTable[0]; TrackBarPressCorrHigh.Value = (Int32)mPressCorrTable[10];
+            TrackBarPressCorrLow.Value = mPressCorrTable[0]; TrackBarPressCorrHigh.Value = mPressCorrTable[10];
             FilldataGridViewPress();
             Timer_PressCorr = 00;
             for (Int32 i = 0; i < 23; i++)
             { TempCorrTable[i] = mTempCorrTable[i]; }
-            TrackBarTempCorrLow.Value = (Int32)mTempCorrTable[0]; TrackBarTempCorrHigh.Value = (Int32)mTempCorrTable[22];
+            TrackBarTempCorrLow.Value = mTempCorrTable[0]; TrackBarTempCorrHigh.Value = mTempCorrTable[22];
             FilldataGridViewTemp();
             Timer_TempCorr = 00;
-            trackBarTempCorrSumLow.Value = (Int32)mTempCorrSumLow;
+            trackBarTempCorrSumLow.Value = mTempCorrSumLow;
             Timer_TempCorrSum = 00;
-            trackBarTempCorrSumHigh.Value = (Int32)mTempCorrSumHigh;
+            trackBarTempCorrSumHigh.Value = mTempCorrSumHigh;
             Timer_TempCorrSum = 00; 
             // The stored reducer temperature table is replaced only when the file held a nonzero
             // one. Otherwise the previous table stays.

@@ -26,10 +26,10 @@ namespace Drabetra
                 labelArrOBD[i].Enabled = false;
                 ((System.Windows.Forms.Control)buttonArrOBD[i]).Enabled = false;
                 ((System.Windows.Forms.Control)buttonArrOBD[i]).BackColor = System.Drawing.SystemColors.Control;
-                buttonArrOBD[i].Text = Languages[(int)SelLang, 167];
+                buttonArrOBD[i].Text = Languages[SelLang, 167];
                 labelArrOBDVal[i].Text = "N/A";
             }
-            labelOBD.Text = Languages[(int)SelLang, 139];
+            labelOBD.Text = Languages[SelLang, 139];
             labelOBD.ForeColor = System.Drawing.Color.Red;
             ButtonOBD_CONNECT.ColorFillBlend = new cBlendItems(RedColor, new float[] { 0f, 0.5f, 1f });
             labelOBDVariant.Text = "-";
@@ -57,7 +57,7 @@ namespace Drabetra
         {
             for (byte i = 0; i < 10; i++)
             {
-                buttonArrOBD[i].Text = Languages[(int)SelLang, 167];
+                buttonArrOBD[i].Text = Languages[SelLang, 167];
                 labelArrOBDVal[i].Text = "N/A";
                 // Only parameters flagged in Mask_OBD_support get the red fill. The others keep
                 // their appearance.
@@ -121,12 +121,12 @@ namespace Drabetra
             if (Press_Type == 0)
             {
                 Press_Type = 1;
-                this.buttonPressTypeN.Text = Languages[(int)SelLang, 179];
+                this.buttonPressTypeN.Text = Languages[SelLang, 179];
             }
             else
             {
                 Press_Type = 0;
-                this.buttonPressTypeN.Text = Languages[(int)SelLang, 178];
+                this.buttonPressTypeN.Text = Languages[SelLang, 178];
             }
         }
 
@@ -150,7 +150,7 @@ namespace Drabetra
             // delta is the per-step drop from Start_ind to Stop_ind, so a rising segment gives a
             // negative delta and the subtraction below adds to the start value. For example, start
             // 1.0, stop 1.5 and span 5 give delta -0.1.
-            decimal delta = (numericUpDownArr[Start_ind].Value - numericUpDownArr[Stop_ind].Value) / (decimal)(Stop_ind - Start_ind);
+            decimal delta = (numericUpDownArr[Start_ind].Value - numericUpDownArr[Stop_ind].Value) / (Stop_ind - Start_ind);
             int i, j, k, l;
             // Both branches apply the same formula, so the direction of the segment does not
             // change the result.
@@ -166,7 +166,7 @@ namespace Drabetra
                         // Shape 0 factors of 1.1 or 1.2 push the interior points past the straight
                         // line. With start 1.0 and delta -0.1, point 1 becomes 1.0 + 0.11 = 1.11
                         // and point 2 becomes 1.0 + 2 * 0.12 = 1.24.
-                        numericUpDownArr[Start_ind + i + 1].Value = numericUpDownArr[Start_ind].Value - (decimal)(i + 1) * (delta * shape0[i]);
+                        numericUpDownArr[Start_ind + i + 1].Value = numericUpDownArr[Start_ind].Value - (i + 1) * (delta * shape0[i]);
                     }
                 }
                 if (Shape == 1)
@@ -176,7 +176,7 @@ namespace Drabetra
                         // Shape 1 factors of 0.8 or 0.9 keep the interior points short of the
                         // straight line. With start 1.0 and delta -0.1, point 1 becomes 1.09 and
                         // point 2 becomes 1.16.
-                        numericUpDownArr[Start_ind + j + 1].Value = numericUpDownArr[Start_ind].Value - (decimal)(j + 1) * (delta * shape1[j]);
+                        numericUpDownArr[Start_ind + j + 1].Value = numericUpDownArr[Start_ind].Value - (j + 1) * (delta * shape1[j]);
                     }
                 }
             }
@@ -186,14 +186,14 @@ namespace Drabetra
                 {
                     for (k = 0; k < (Stop_ind - Start_ind - 1); k++)
                     {
-                        numericUpDownArr[Start_ind + k + 1].Value = numericUpDownArr[Start_ind].Value - (decimal)(k + 1) * (delta * shape0[k]);
+                        numericUpDownArr[Start_ind + k + 1].Value = numericUpDownArr[Start_ind].Value - (k + 1) * (delta * shape0[k]);
                     }
                 }
                 if (Shape == 1)
                 {
                     for (l = 0; l < (Stop_ind - Start_ind - 1); l++)
                     {
-                        numericUpDownArr[Start_ind + l + 1].Value = numericUpDownArr[Start_ind].Value - (decimal)(l + 1) * (delta * shape1[l]);
+                        numericUpDownArr[Start_ind + l + 1].Value = numericUpDownArr[Start_ind].Value - (l + 1) * (delta * shape1[l]);
                     }
                 }
             }
@@ -203,97 +203,97 @@ namespace Drabetra
         {
             // This fills points 1 to 4 between the fixed points 0 and 5, which are 5 steps apart.
             // Points 2 and 3 are scaled by 0.9, which bows the segment toward point 0.
-            decimal delta = (numericUpDownArr[0].Value - numericUpDownArr[5].Value) / (decimal)5;
+            decimal delta = (numericUpDownArr[0].Value - numericUpDownArr[5].Value) / 5;
             if (numericUpDownArr[0].Value < numericUpDownArr[5].Value)
             {
-                numericUpDownArr[1].Value = numericUpDownArr[0].Value - (decimal)1 * delta * (decimal)1.0;
-                numericUpDownArr[2].Value = numericUpDownArr[0].Value - (decimal)2 * delta * (decimal)0.9;
-                numericUpDownArr[3].Value = numericUpDownArr[0].Value - (decimal)3 * delta * (decimal)0.9;
-                numericUpDownArr[4].Value = numericUpDownArr[0].Value - (decimal)4 * delta * (decimal)1.0;
+                numericUpDownArr[1].Value = numericUpDownArr[0].Value - 1 * delta * (decimal)1.0;
+                numericUpDownArr[2].Value = numericUpDownArr[0].Value - 2 * delta * (decimal)0.9;
+                numericUpDownArr[3].Value = numericUpDownArr[0].Value - 3 * delta * (decimal)0.9;
+                numericUpDownArr[4].Value = numericUpDownArr[0].Value - 4 * delta * (decimal)1.0;
             }
             else
             {
-                numericUpDownArr[1].Value = numericUpDownArr[0].Value - (decimal)1 * delta * (decimal)1.0;
-                numericUpDownArr[2].Value = numericUpDownArr[0].Value - (decimal)2 * delta * (decimal)0.9;
-                numericUpDownArr[3].Value = numericUpDownArr[0].Value - (decimal)3 * delta * (decimal)0.9;
-                numericUpDownArr[4].Value = numericUpDownArr[0].Value - (decimal)4 * delta * (decimal)1.0;
+                numericUpDownArr[1].Value = numericUpDownArr[0].Value - 1 * delta * (decimal)1.0;
+                numericUpDownArr[2].Value = numericUpDownArr[0].Value - 2 * delta * (decimal)0.9;
+                numericUpDownArr[3].Value = numericUpDownArr[0].Value - 3 * delta * (decimal)0.9;
+                numericUpDownArr[4].Value = numericUpDownArr[0].Value - 4 * delta * (decimal)1.0;
             }
         }
 
         public void Middle_Curve1()
         {
             // Points 6 to 9 lie between 5 and 10. Only the second interior point is scaled by 0.9.
-            decimal delta = (numericUpDownArr[5].Value - numericUpDownArr[10].Value) / (decimal)5;
+            decimal delta = (numericUpDownArr[5].Value - numericUpDownArr[10].Value) / 5;
             if (numericUpDownArr[5].Value < numericUpDownArr[10].Value)
             {
-                numericUpDownArr[6].Value = numericUpDownArr[5].Value - (decimal)1 * delta * (decimal)1.0;
-                numericUpDownArr[7].Value = numericUpDownArr[5].Value - (decimal)2 * delta * (decimal)0.9;
-                numericUpDownArr[8].Value = numericUpDownArr[5].Value - (decimal)3 * delta * (decimal)1.0;
-                numericUpDownArr[9].Value = numericUpDownArr[5].Value - (decimal)4 * delta * (decimal)1.0;
+                numericUpDownArr[6].Value = numericUpDownArr[5].Value - 1 * delta * (decimal)1.0;
+                numericUpDownArr[7].Value = numericUpDownArr[5].Value - 2 * delta * (decimal)0.9;
+                numericUpDownArr[8].Value = numericUpDownArr[5].Value - 3 * delta * (decimal)1.0;
+                numericUpDownArr[9].Value = numericUpDownArr[5].Value - 4 * delta * (decimal)1.0;
             }
             else
             {
-                numericUpDownArr[6].Value = numericUpDownArr[5].Value - (decimal)1 * delta * (decimal)1.0;
-                numericUpDownArr[7].Value = numericUpDownArr[5].Value - (decimal)2 * delta * (decimal)0.9;
-                numericUpDownArr[8].Value = numericUpDownArr[5].Value - (decimal)3 * delta * (decimal)1.0;
-                numericUpDownArr[9].Value = numericUpDownArr[5].Value - (decimal)4 * delta * (decimal)1.0;
+                numericUpDownArr[6].Value = numericUpDownArr[5].Value - 1 * delta * (decimal)1.0;
+                numericUpDownArr[7].Value = numericUpDownArr[5].Value - 2 * delta * (decimal)0.9;
+                numericUpDownArr[8].Value = numericUpDownArr[5].Value - 3 * delta * (decimal)1.0;
+                numericUpDownArr[9].Value = numericUpDownArr[5].Value - 4 * delta * (decimal)1.0;
             }
         }
 
         public void Middle_Curve2()
         {
-            decimal delta = (numericUpDownArr[10].Value - numericUpDownArr[15].Value) / (decimal)5;
+            decimal delta = (numericUpDownArr[10].Value - numericUpDownArr[15].Value) / 5;
             if (numericUpDownArr[10].Value < numericUpDownArr[15].Value)
             {
-                numericUpDownArr[11].Value = numericUpDownArr[10].Value - (decimal)1 * delta * (decimal)1.0;
-                numericUpDownArr[12].Value = numericUpDownArr[10].Value - (decimal)2 * delta * (decimal)0.9;
-                numericUpDownArr[13].Value = numericUpDownArr[10].Value - (decimal)3 * delta * (decimal)1.0;
-                numericUpDownArr[14].Value = numericUpDownArr[10].Value - (decimal)4 * delta * (decimal)1.0;
+                numericUpDownArr[11].Value = numericUpDownArr[10].Value - 1 * delta * (decimal)1.0;
+                numericUpDownArr[12].Value = numericUpDownArr[10].Value - 2 * delta * (decimal)0.9;
+                numericUpDownArr[13].Value = numericUpDownArr[10].Value - 3 * delta * (decimal)1.0;
+                numericUpDownArr[14].Value = numericUpDownArr[10].Value - 4 * delta * (decimal)1.0;
             }
             else
             {
-                numericUpDownArr[11].Value = numericUpDownArr[10].Value - (decimal)1 * delta * (decimal)1.0;
-                numericUpDownArr[12].Value = numericUpDownArr[10].Value - (decimal)2 * delta * (decimal)0.9;
-                numericUpDownArr[13].Value = numericUpDownArr[10].Value - (decimal)3 * delta * (decimal)1.0;
-                numericUpDownArr[14].Value = numericUpDownArr[10].Value - (decimal)4 * delta * (decimal)1.0;
+                numericUpDownArr[11].Value = numericUpDownArr[10].Value - 1 * delta * (decimal)1.0;
+                numericUpDownArr[12].Value = numericUpDownArr[10].Value - 2 * delta * (decimal)0.9;
+                numericUpDownArr[13].Value = numericUpDownArr[10].Value - 3 * delta * (decimal)1.0;
+                numericUpDownArr[14].Value = numericUpDownArr[10].Value - 4 * delta * (decimal)1.0;
             }
         }
 
         public void Middle_Curve3()
         {
-            decimal delta = (numericUpDownArr[15].Value - numericUpDownArr[20].Value) / (decimal)5;
+            decimal delta = (numericUpDownArr[15].Value - numericUpDownArr[20].Value) / 5;
             if (numericUpDownArr[15].Value < numericUpDownArr[20].Value)
             {
-                numericUpDownArr[16].Value = numericUpDownArr[15].Value - (decimal)1 * delta * (decimal)1.0;
-                numericUpDownArr[17].Value = numericUpDownArr[15].Value - (decimal)2 * delta * (decimal)0.9;
-                numericUpDownArr[18].Value = numericUpDownArr[15].Value - (decimal)3 * delta * (decimal)1.0;
-                numericUpDownArr[19].Value = numericUpDownArr[15].Value - (decimal)4 * delta * (decimal)1.0;
+                numericUpDownArr[16].Value = numericUpDownArr[15].Value - 1 * delta * (decimal)1.0;
+                numericUpDownArr[17].Value = numericUpDownArr[15].Value - 2 * delta * (decimal)0.9;
+                numericUpDownArr[18].Value = numericUpDownArr[15].Value - 3 * delta * (decimal)1.0;
+                numericUpDownArr[19].Value = numericUpDownArr[15].Value - 4 * delta * (decimal)1.0;
             }
             else
             {
-                numericUpDownArr[16].Value = numericUpDownArr[15].Value - (decimal)1 * delta * (decimal)1.0;
-                numericUpDownArr[17].Value = numericUpDownArr[15].Value - (decimal)2 * delta * (decimal)0.9;
-                numericUpDownArr[18].Value = numericUpDownArr[15].Value - (decimal)3 * delta * (decimal)1.0;
-                numericUpDownArr[19].Value = numericUpDownArr[15].Value - (decimal)4 * delta * (decimal)1.0;
+                numericUpDownArr[16].Value = numericUpDownArr[15].Value - 1 * delta * (decimal)1.0;
+                numericUpDownArr[17].Value = numericUpDownArr[15].Value - 2 * delta * (decimal)0.9;
+                numericUpDownArr[18].Value = numericUpDownArr[15].Value - 3 * delta * (decimal)1.0;
+                numericUpDownArr[19].Value = numericUpDownArr[15].Value - 4 * delta * (decimal)1.0;
             }
         }
 
         public void Middle_Curve4()
         {
-            decimal delta = (numericUpDownArr[20].Value - numericUpDownArr[25].Value) / (decimal)5;
+            decimal delta = (numericUpDownArr[20].Value - numericUpDownArr[25].Value) / 5;
             if (numericUpDownArr[20].Value < numericUpDownArr[25].Value)
             {
-                numericUpDownArr[21].Value = numericUpDownArr[20].Value - (decimal)1 * delta * (decimal)1.0;
-                numericUpDownArr[22].Value = numericUpDownArr[20].Value - (decimal)2 * delta * (decimal)0.9;
-                numericUpDownArr[23].Value = numericUpDownArr[20].Value - (decimal)3 * delta * (decimal)1.0;
-                numericUpDownArr[24].Value = numericUpDownArr[20].Value - (decimal)4 * delta * (decimal)1.0;
+                numericUpDownArr[21].Value = numericUpDownArr[20].Value - 1 * delta * (decimal)1.0;
+                numericUpDownArr[22].Value = numericUpDownArr[20].Value - 2 * delta * (decimal)0.9;
+                numericUpDownArr[23].Value = numericUpDownArr[20].Value - 3 * delta * (decimal)1.0;
+                numericUpDownArr[24].Value = numericUpDownArr[20].Value - 4 * delta * (decimal)1.0;
             }
             else
             {
-                numericUpDownArr[21].Value = numericUpDownArr[20].Value - (decimal)1 * delta * (decimal)1.0;
-                numericUpDownArr[22].Value = numericUpDownArr[20].Value - (decimal)2 * delta * (decimal)0.9;
-                numericUpDownArr[23].Value = numericUpDownArr[20].Value - (decimal)3 * delta * (decimal)1.0;
-                numericUpDownArr[24].Value = numericUpDownArr[20].Value - (decimal)4 * delta * (decimal)1.0;
+                numericUpDownArr[21].Value = numericUpDownArr[20].Value - 1 * delta * (decimal)1.0;
+                numericUpDownArr[22].Value = numericUpDownArr[20].Value - 2 * delta * (decimal)0.9;
+                numericUpDownArr[23].Value = numericUpDownArr[20].Value - 3 * delta * (decimal)1.0;
+                numericUpDownArr[24].Value = numericUpDownArr[20].Value - 4 * delta * (decimal)1.0;
             }
         }
 
@@ -301,24 +301,24 @@ namespace Drabetra
         {
             // This segment is computed backward from point 31 over 6 steps, so it fills points 30
             // down to 26. Its factors of 1.1 to 1.3 push them past the straight line.
-            decimal delta = (numericUpDownArr[31].Value - numericUpDownArr[25].Value) / (decimal)6;
+            decimal delta = (numericUpDownArr[31].Value - numericUpDownArr[25].Value) / 6;
             if (numericUpDownArr[31].Value < numericUpDownArr[25].Value)
             {
                 // For example, with point 31 at 2.0 and point 25 at 1.4, delta is 0.1 and point 30
                 // becomes 2.0 - 0.13 = 1.87.
-                numericUpDownArr[30].Value = numericUpDownArr[31].Value - (decimal)1 * delta * (decimal)1.3;
-                numericUpDownArr[29].Value = numericUpDownArr[31].Value - (decimal)2 * delta * (decimal)1.2;
-                numericUpDownArr[28].Value = numericUpDownArr[31].Value - (decimal)3 * delta * (decimal)1.1;
-                numericUpDownArr[27].Value = numericUpDownArr[31].Value - (decimal)4 * delta * (decimal)1.1;
-                numericUpDownArr[26].Value = numericUpDownArr[31].Value - (decimal)5 * delta * (decimal)1.1;
+                numericUpDownArr[30].Value = numericUpDownArr[31].Value - 1 * delta * (decimal)1.3;
+                numericUpDownArr[29].Value = numericUpDownArr[31].Value - 2 * delta * (decimal)1.2;
+                numericUpDownArr[28].Value = numericUpDownArr[31].Value - 3 * delta * (decimal)1.1;
+                numericUpDownArr[27].Value = numericUpDownArr[31].Value - 4 * delta * (decimal)1.1;
+                numericUpDownArr[26].Value = numericUpDownArr[31].Value - 5 * delta * (decimal)1.1;
             }
             else
             {
-                numericUpDownArr[30].Value = numericUpDownArr[31].Value - (decimal)1 * delta * (decimal)1.3;
-                numericUpDownArr[29].Value = numericUpDownArr[31].Value - (decimal)2 * delta * (decimal)1.2;
-                numericUpDownArr[28].Value = numericUpDownArr[31].Value - (decimal)3 * delta * (decimal)1.1;
-                numericUpDownArr[27].Value = numericUpDownArr[31].Value - (decimal)4 * delta * (decimal)1.1;
-                numericUpDownArr[26].Value = numericUpDownArr[31].Value - (decimal)5 * delta * (decimal)1.1;
+                numericUpDownArr[30].Value = numericUpDownArr[31].Value - 1 * delta * (decimal)1.3;
+                numericUpDownArr[29].Value = numericUpDownArr[31].Value - 2 * delta * (decimal)1.2;
+                numericUpDownArr[28].Value = numericUpDownArr[31].Value - 3 * delta * (decimal)1.1;
+                numericUpDownArr[27].Value = numericUpDownArr[31].Value - 4 * delta * (decimal)1.1;
+                numericUpDownArr[26].Value = numericUpDownArr[31].Value - 5 * delta * (decimal)1.1;
             }
         }
 
@@ -484,7 +484,7 @@ namespace Drabetra
                 if ((tmp + max) > (decimal)2.5)
                 {
                     tmp = (decimal)2.5 - max;
-                    if (tmp == (decimal)0)
+                    if (tmp == 0)
                     {
                         vScrollBar1.Value = (byte)(255 - akoefWork[0]);
                     }
@@ -493,17 +493,17 @@ namespace Drabetra
             else
             {
                 tmp = (decimal)HextoOne((byte)Math.Abs(j)) - 1;
-                if ((min - tmp) < (decimal)1)
+                if ((min - tmp) < 1)
                 {
                     tmp = --min;
-                    if (tmp == (decimal)0)
+                    if (tmp == 0)
                     {
                         vScrollBar1.Value = (byte)(255 - akoefWork[0]);
                     }
                 }
                 // Downward offsets are computed as a positive amount and then negated before they
                 // are applied.
-                tmp = (decimal)(-1) * tmp;
+                tmp = -1 * tmp;
             }
             // While coefficients are being loaded (FL_ReadEE_Koef), scroll moves do not alter the
             // points.
@@ -553,8 +553,8 @@ namespace Drabetra
         public void InitdataGridViewTemp1()
         {
             dataGridViewTemp.Rows.Add(1);
-            dataGridViewTemp.TopLeftHeaderCell.Value = Languages[(int)SelLang, 202] + " [°C]";
-            dataGridViewTemp.Rows[0].HeaderCell.Value = Languages[(int)SelLang, 247];
+            dataGridViewTemp.TopLeftHeaderCell.Value = Languages[SelLang, 202] + " [°C]";
+            dataGridViewTemp.Rows[0].HeaderCell.Value = Languages[SelLang, 247];
             dataGridViewTemp.Rows[0].Cells[0].Selected = false;
         }
 
@@ -575,8 +575,8 @@ namespace Drabetra
                 dataGridViewPressCorr.Columns[i].HeaderText = StrPressCorr(PressRangeTable[i]);
             }
             dataGridViewPressCorr.Rows.Add(1);
-            dataGridViewPressCorr.TopLeftHeaderCell.Value = Languages[(int)SelLang, 202] + " [bar]";
-            dataGridViewPressCorr.Rows[0].HeaderCell.Value = Languages[(int)SelLang, 203];
+            dataGridViewPressCorr.TopLeftHeaderCell.Value = Languages[SelLang, 202] + " [bar]";
+            dataGridViewPressCorr.Rows[0].HeaderCell.Value = Languages[SelLang, 203];
             // Column 5 is coloured to mark the working-pressure centre.
             dataGridViewPressCorr.Columns[5].DefaultCellStyle.SelectionBackColor = Color.Red;
             dataGridViewPressCorr.Columns[5].DefaultCellStyle.BackColor = Color.Yellow;
@@ -658,8 +658,8 @@ namespace Drabetra
         public void InitdataGridViewTemp()
         {
             dataGridViewTempCorr.Rows.Add(1);
-            dataGridViewTempCorr.TopLeftHeaderCell.Value = Languages[(int)SelLang, 202] + " [°C]";
-            dataGridViewTempCorr.Rows[0].HeaderCell.Value = Languages[(int)SelLang, 203];
+            dataGridViewTempCorr.TopLeftHeaderCell.Value = Languages[SelLang, 202] + " [°C]";
+            dataGridViewTempCorr.Rows[0].HeaderCell.Value = Languages[SelLang, 203];
             // Column 10 is highlighted as the reference temperature column.
             dataGridViewTempCorr.Columns[10].DefaultCellStyle.SelectionBackColor = Color.Red;
             dataGridViewTempCorr.Columns[10].DefaultCellStyle.BackColor = Color.Yellow;
@@ -718,7 +718,7 @@ namespace Drabetra
             // At the slider's end stop a language text (entry 95) is shown in place of a number.
             if (trackBarTempCorrSumLow.Value == trackBarTempCorrSumLow.MaxValue)
             {
-                ((System.Windows.Forms.Control)GlabelTempCorrSumLow).Text = Languages[(int)SelLang, 95];
+                ((System.Windows.Forms.Control)GlabelTempCorrSumLow).Text = Languages[SelLang, 95];
             }
             else
             {
@@ -733,7 +733,7 @@ namespace Drabetra
             // opposite end from the low slider.
             if (trackBarTempCorrSumHigh.Value == trackBarTempCorrSumHigh.MinValue)
             {
-                ((System.Windows.Forms.Control)GlabelTempCorrSumHigh).Text = Languages[(int)SelLang, 95];
+                ((System.Windows.Forms.Control)GlabelTempCorrSumHigh).Text = Languages[SelLang, 95];
             }
             else
             {

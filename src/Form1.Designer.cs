@@ -1805,7 +1805,7 @@ namespace Drabetra
 			this.textBoxOBDTestInfo.ReadOnly = true;
 			this.textBoxOBDTestInfo.Size = new Size(300, 85);
 			this.textBoxOBDTestInfo.TabIndex = 11;
-			// Live OBD trims/lambda; captions are not set by SetNames (labelLambda is in the top band, A1).
+			// Live OBD trims/lambda; captions are not set by SetNames (labelLambda is in the top band).
 			Label[] obdL = { this.labelShort, this.labelOBD_STFT, this.labelLong, this.labelOBD_LTFT, null, this.labelOBD_Lambda };
 			string[] obdT = { "Short Term FT", "", "Long Term FT", "", "", "" };
 			for (int i = 0; i < obdL.Length; i++)

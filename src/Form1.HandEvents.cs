@@ -218,14 +218,14 @@ namespace Drabetra
             {
                 checkBoxUseMap.CheckState = CheckState.Unchecked;
                 Alg_Step = 1;
-                buttonSAutoTuningN.Text = Languages[(int)SelLang, 31];               
+                buttonSAutoTuningN.Text = Languages[SelLang, 31];               
             }
             else
             {
-                buttonSAutoTuningN.Text = Languages[(int)SelLang, 30];
+                buttonSAutoTuningN.Text = Languages[SelLang, 30];
                 SwitchtoPetrol();                
                 Alg_Step = 0;
-                labelKoef2.Text = Languages[(int)SelLang, 56];
+                labelKoef2.Text = Languages[SelLang, 56];
             }
                         
         }       
@@ -239,7 +239,7 @@ namespace Drabetra
             if (Alg_Step == 5)
             {
                 buttonATNextN.Visible = false;
-                labelKoef2.Text = Languages[(int)SelLang, 51];
+                labelKoef2.Text = Languages[SelLang, 51];
                 labelKoef.Text = "-";
                 radioButtonPCC_off.Checked = true;                             
                 SwitchtoLPG();                
@@ -257,8 +257,8 @@ namespace Drabetra
             // DefaultDesktopOnly shows the box on the active desktop rather than as a child of
             // this form.
             DialogResult result =
-                MessageBox.Show(Languages[(int)SelLang, 41],
-                                Languages[(int)SelLang, 9],
+                MessageBox.Show(Languages[SelLang, 41],
+                                Languages[SelLang, 9],
                                 MessageBoxButtons.YesNo,
                                 MessageBoxIcon.Exclamation,
                                 MessageBoxDefaultButton.Button1,
@@ -690,7 +690,7 @@ namespace Drabetra
                     {
                         // Cmd19 carries the column index in byte 2, then 16 row values starting at
                         // byte 3. Cmd19 therefore needs at least 19 bytes.
-                        Cmd19[i + 3] = MAPTable[i, (int)MinSelColumn];
+                        Cmd19[i + 3] = MAPTable[i, MinSelColumn];
                     }
                     TX_ISR(Cmd19);
                 }
@@ -798,7 +798,7 @@ namespace Drabetra
                 // Map use is switched off during manual tuning, the same way auto-tuning does at
                 // its start.
                 checkBoxUseMap.CheckState = CheckState.Unchecked;                
-                labelKoef2.Text = Languages[(int)SelLang, 93];
+                labelKoef2.Text = Languages[SelLang, 93];
                 labelOldPetrol.Text = "-";
                 labelNewPetrol.Text = "-";
             }
@@ -816,7 +816,7 @@ namespace Drabetra
                 numericUpDownMaxPT.Visible = false;
                 buttonSave2N.Visible = true;
                 buttonSAutoTuningN.Visible = true;
-                labelKoef2.Text = Languages[(int)SelLang, 52];
+                labelKoef2.Text = Languages[SelLang, 52];
             }
         }
 
@@ -838,12 +838,12 @@ namespace Drabetra
             // the save is refused before MakeCurve runs.
             if(BrCyl == 0)
             {
-                Fail(Languages[(int)SelLang, 47]);
+                Fail(Languages[SelLang, 47]);
                 return;
             }
             if (PowerHP == 0)
             {
-                Fail(Languages[(int)SelLang, 48]);
+                Fail(Languages[SelLang, 48]);
                 return;
             }            
             // The min and max petrol times are read again here, so MakeCurve uses the current
@@ -908,7 +908,7 @@ namespace Drabetra
                 // handshake. Start_OBD_CONNECT repeats these steps for calls made from code.
                 CounterOBDConnect = 3;
                 TimeoutOBDConnect = 40;
-                labelOBD.Text = Languages[(int)SelLang, 135];
+                labelOBD.Text = Languages[SelLang, 135];
         }
 
         public void Start_OBD_CONNECT()
@@ -916,7 +916,7 @@ namespace Drabetra
                 TX_ISR(Cmd63);
                 CounterOBDConnect = 3;
                 TimeoutOBDConnect = 40;
-                labelOBD.Text = Languages[(int)SelLang, 135];           
+                labelOBD.Text = Languages[SelLang, 135];           
         }
 
         public string UStoStrPM100P(UInt16 Var1)

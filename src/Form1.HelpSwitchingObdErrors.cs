@@ -23,13 +23,13 @@ namespace Drabetra
             LabelKoef20.Location  = new Point(pictureBoxGraph.Location.X + 320, pictureBoxGraph.Location.Y + (int)(aptkoef[20].Y / 1.8f) - 65);
             LabelKoef25.Location  = new Point(pictureBoxGraph.Location.X + 395, pictureBoxGraph.Location.Y + (int)(aptkoef[25].Y / 1.8f) - 65);
             LabelKoef31.Location  = new Point(pictureBoxGraph.Location.X + 470, pictureBoxGraph.Location.Y + (int)(aptkoef[31].Y / 1.8f) - 65);
-            LabelKoef0.Text   = Convert.ToString(Math.Round((decimal)numericUpDownArr[ 0].Value, 2));
-            LabelKoef5.Text   = Convert.ToString(Math.Round((decimal)numericUpDownArr[ 5].Value, 2));
-            LabelKoef10.Text  = Convert.ToString(Math.Round((decimal)numericUpDownArr[10].Value, 2));
-            LabelKoef15.Text  = Convert.ToString(Math.Round((decimal)numericUpDownArr[15].Value, 2));
-            LabelKoef20.Text  = Convert.ToString(Math.Round((decimal)numericUpDownArr[20].Value, 2));
-            LabelKoef25.Text  = Convert.ToString(Math.Round((decimal)numericUpDownArr[25].Value, 2));
-            LabelKoef31.Text  = Convert.ToString(Math.Round((decimal)numericUpDownArr[31].Value, 2));
+            LabelKoef0.Text   = Convert.ToString(Math.Round(numericUpDownArr[ 0].Value, 2));
+            LabelKoef5.Text   = Convert.ToString(Math.Round(numericUpDownArr[ 5].Value, 2));
+            LabelKoef10.Text  = Convert.ToString(Math.Round(numericUpDownArr[10].Value, 2));
+            LabelKoef15.Text  = Convert.ToString(Math.Round(numericUpDownArr[15].Value, 2));
+            LabelKoef20.Text  = Convert.ToString(Math.Round(numericUpDownArr[20].Value, 2));
+            LabelKoef25.Text  = Convert.ToString(Math.Round(numericUpDownArr[25].Value, 2));
+            LabelKoef31.Text  = Convert.ToString(Math.Round(numericUpDownArr[31].Value, 2));
         }
 
         /// <summary>
@@ -207,12 +207,12 @@ namespace Drabetra
             if (UsingCable == 0)
             {
                 UsingCable = 1;
-                cButtonUsingCable.Text = Languages[(int)SelLang, 184];
+                cButtonUsingCable.Text = Languages[SelLang, 184];
             }
             else
             {
                 UsingCable = 0;
-                cButtonUsingCable.Text = Languages[(int)SelLang, 183];
+                cButtonUsingCable.Text = Languages[SelLang, 183];
             }
             // Byte 2 is set to 1 and byte 3 carries the new state. The button caption takes text
             // entry 184 when the state is on and 183 when it is off.
@@ -399,7 +399,7 @@ namespace Drabetra
             // display is Value × 10 RPM, while the raw track-bar value is what gets sent.
             if (trackBarOBDRPM.Value == trackBarOBDRPM.MinValue)
             {
-                GlabelOBDRPM.Text = Languages[(int)SelLang,95];
+                GlabelOBDRPM.Text = Languages[SelLang, 95];
             }
             else
             {
@@ -491,13 +491,13 @@ namespace Drabetra
         {
             // The measuring font must match the one used in toolTip1_Draw, or the text gets
             // clipped.
-            using (Font f = new Font("Arial", (float)16))
+            using (Font f = new Font("Arial", 16))
                 e.ToolTipSize = TextRenderer.MeasureText(toolTip1.GetToolTip(e.AssociatedControl), f);
         }
 
         private void toolTip1_Draw(object sender, DrawToolTipEventArgs e)
         {
-            Font f = new Font("Arial", (float)16);
+            Font f = new Font("Arial", 16);
             e.DrawBackground();
             e.DrawBorder();
             Strtooltip = e.ToolTipText;
@@ -590,11 +590,11 @@ namespace Drabetra
         {
             if (checkBoxOBDEClearFT.CheckState == CheckState.Checked)
             {
-                Cmd32[3] |= (byte)(0x01);
+                Cmd32[3] |= 0x01;
             }
             else
             {
-                Cmd32[3] &= (byte)(0xFE);
+                Cmd32[3] &= 0xFE;
             }
             Timer_OBDEClear = 10;
         }
@@ -606,11 +606,11 @@ namespace Drabetra
         {
             if (checkBoxOBDEClearCat.CheckState == CheckState.Checked)
             {
-                Cmd32[3] |= (byte)(0x02);
+                Cmd32[3] |= 0x02;
             }
             else
             {
-                Cmd32[3] &= (byte)(0xFD);
+                Cmd32[3] &= 0xFD;
             }
             Timer_OBDEClear = 10;
         }
@@ -622,11 +622,11 @@ namespace Drabetra
         {
             if (checkBoxOBDEClearMF.CheckState == CheckState.Checked)
             {
-                Cmd32[3] |= (byte)(0x04);
+                Cmd32[3] |= 0x04;
             }
             else
             {
-                Cmd32[3] &= (byte)(0xFB);
+                Cmd32[3] &= 0xFB;
             }
             Timer_OBDEClear = 10;
         }
@@ -638,11 +638,11 @@ namespace Drabetra
         {
             if (checkBoxOBDEClearSel.CheckState == CheckState.Checked)
             {
-                Cmd32[3] |= (byte)(0x40);
+                Cmd32[3] |= 0x40;
             }
             else
             {
-                Cmd32[3] &= (byte)(0xBF);
+                Cmd32[3] &= 0xBF;
             }
             Timer_OBDEClear = 10;
         }
@@ -655,7 +655,7 @@ namespace Drabetra
         {
             if (checkBoxOBDEClearAll.CheckState == CheckState.Checked)
             {
-                Cmd32[3] |= (byte)(0x80);
+                Cmd32[3] |= 0x80;
                 // OBDClearEDisabled also disables this check box, so it must be re-enabled
                 // afterwards or the user could never uncheck it.
                 OBDClearEDisabled();
@@ -663,7 +663,7 @@ namespace Drabetra
             }
             else
             {
-                Cmd32[3] &= (byte)(0x7F);
+                Cmd32[3] &= 0x7F;
                 OBDClearEEnabled();
             }
             Timer_OBDEClear = 10;

@@ -36,8 +36,7 @@ namespace Drabetra
                     using (StreamReader SR = new StreamReader(this.openFileDialogAD.FileName))
                     {
                         string[] SRLines = File.ReadAllLines(this.openFileDialogAD.FileName);
-                        bool NormRead = Check_Error_File(SRLines, 0);
-                        if (NormRead)
+                        if (Check_Error_File(SRLines, 0))
                         {
                             this.buttonLoadECU.Visible = true;
                         }
@@ -72,8 +71,7 @@ namespace Drabetra
                     using (StreamReader SR2 = new StreamReader(this.openFileDialogAD.FileName))
                     {
                         string[] SRLines = File.ReadAllLines(this.openFileDialogAD.FileName);
-                        bool NormRead = Check_Error_File(SRLines, 7);
-                        if (NormRead)
+                        if (Check_Error_File(SRLines, 7))
                         {
                             int ind = 0;
                             do
@@ -414,8 +412,8 @@ namespace Drabetra
                                             // The sum covers every payload byte, including the
                                             // sender's checksum byte. It is 0 mod 256 only if the
                                             // frame arrived intact, and negating 0 leaves 0.
-                                            this.checksum = (byte)(~this.checksum + (byte)1);
-                                            this.DataRdyBoot = this.checksum == 0 ? true : false;
+                                            this.checksum = (byte)(~this.checksum + 1);
+                                            this.DataRdyBoot = this.checksum == 0;
                                             RxStateBoot = 1;
                                             if (this.DataRdyBoot)
                                             {
@@ -441,7 +439,7 @@ namespace Drabetra
                                                             // back.
                                                             if (CylNumFile != this.buffer[2])
                                                             {
-                                                                this.up.labelUpdate.Text = Languages[(int)(SelLang), 129];
+                                                                this.up.labelUpdate.Text = Languages[SelLang, 129];
                                                                 CounterRESET = 4;
                                                                 this.RESET();
                                                                 this.up.buttonSend.Enabled = true;
@@ -449,7 +447,7 @@ namespace Drabetra
                                                             }
                                                             else if (HW1 != this.buffer[3])
                                                             {
-                                                                this.up.labelUpdate.Text = Languages[(int)(SelLang), 211];
+                                                                this.up.labelUpdate.Text = Languages[SelLang, 211];
                                                                 CounterRESET = 4;
                                                                 this.RESET();
                                                                 this.up.buttonSend.Enabled = true;
@@ -457,7 +455,7 @@ namespace Drabetra
                                                             }
                                                             else if (FW1 != this.buffer[4])
                                                             {
-                                                                this.up.labelUpdate.Text = Languages[(int)(SelLang), 211];
+                                                                this.up.labelUpdate.Text = Languages[SelLang, 211];
                                                                 CounterRESET = 4;
                                                                 this.RESET();
                                                                 this.up.buttonSend.Enabled = true;
@@ -493,14 +491,13 @@ namespace Drabetra
                                                             {
                                                                 this.up.progressBarBoot.Value = (int)PacketNumber;
                                                                 // Сравнение содержимого прошивки
-                                                                bool Compare = this.CompareArr();
-                                                                if (Compare)
+                                                                if (this.CompareArr())
                                                                 {
-                                                                    this.up.labelUpdate.Text = Languages[(int)(SelLang), 127];
+                                                                    this.up.labelUpdate.Text = Languages[SelLang, 127];
                                                                 }
                                                                 else
                                                                 {
-                                                                    this.up.labelUpdate.Text = Languages[(int)(SelLang), 128];
+                                                                    this.up.labelUpdate.Text = Languages[SelLang, 128];
                                                                 }
 
                                                                 CounterRESET = 4;
@@ -525,7 +522,7 @@ namespace Drabetra
                                                     case 2:
                                                         {
                                                             CounterWT_FLASH = 0;
-                                                            this.up.labelUpdate.Text = Languages[(int)(SelLang), 131];
+                                                            this.up.labelUpdate.Text = Languages[SelLang, 131];
                                                             // After the last block is written, reading starts
                                                             // again at block 0 to verify.
                                                             if (this.CurPtr >= PacketNumber - 1)
@@ -767,7 +764,7 @@ namespace Drabetra
             // The checksum is the two's complement of the byte sum, so payload plus checksum adds
             // up to 0 mod 256. For payload {9, 0} the sum is 9 and the checksum is 247, and 9 +
             // 247 = 256 wraps to 0.
-            crc = (byte)(~crc + (byte)1);
+            crc = (byte)(~crc + 1);
             // The checksum byte can be 0x55, 0x04 or 0x05 too, so it is escaped the same way.
             if ((crc == 85) || (crc == 4) || (crc == 5))
             {
@@ -795,7 +792,7 @@ namespace Drabetra
         {
             // 393216 bytes is 1536 blocks of 256. The whole buffer is compared, however many
             // packets were sent.
-            for (int i = 0; i < 393216; i++)
+            for (int i = 0; i < brarr.Length; i++)
             {
                 if (Verifyarr[i] != brarr[i])
                 {
@@ -824,7 +821,7 @@ namespace Drabetra
         {
             this.SwitchtoPetrol();
             this.Alg_Step = 0;
-            this.buttonSAutoTuningN.Text = Languages[(int)(SelLang), 30];
+            this.buttonSAutoTuningN.Text = Languages[SelLang, 30];
             this.labelKoef2.Text = Message;
         }
 
@@ -1011,11 +1008,11 @@ namespace Drabetra
             // A low minimum gives message 42. Message 43 needs all three high-side conditions.
             if (AproxMin < this.LowRange)
             {
-                this.labelKoef2.Text = Languages[(int)(SelLang), 42];
+                this.labelKoef2.Text = Languages[SelLang, 42];
             }
             else if ((AproxMax > this.HighRange) && (AproxMin > this.LowRange * 1.1f) && (CalcKoef > 1.15))
             {
-                this.labelKoef2.Text = Languages[(int)(SelLang), 43];
+                this.labelKoef2.Text = Languages[SelLang, 43];
             }
 
         }
@@ -1053,7 +1050,7 @@ namespace Drabetra
             {
                 if (this.Alg_Step > 4)
                 {
-                    this.Fail(Languages[(int)(SelLang), 44]);
+                    this.Fail(Languages[SelLang, 44]);
                 }
 
                 this.Benzin_CK = 0;
@@ -1072,7 +1069,7 @@ namespace Drabetra
             // From step 5 on, engine speed below 500 aborts the tune.
             if ((this.RPM < 500) && (this.Alg_Step > 4))
             {
-                this.Fail(Languages[(int)(SelLang), 45]);
+                this.Fail(Languages[SelLang, 45]);
             }
 
             // Sums restart while Alg_Delay is 5 or more, so only step-7 readings taken with
@@ -1098,7 +1095,7 @@ namespace Drabetra
                 // Alg_Timeout at 0 after step 4 means no fuel change came in time.
                 if ((this.Alg_Timeout == 0) && (this.Alg_Step > 4))
                 {
-                    this.Fail(Languages[(int)(SelLang), 46]);
+                    this.Fail(Languages[SelLang, 46]);
                 }
 
                 switch (this.Alg_Step)
@@ -1108,22 +1105,22 @@ namespace Drabetra
                         {
                             if (this.BrCyl == 0)
                             {
-                                this.Fail(Languages[(int)(SelLang), 47]);
+                                this.Fail(Languages[SelLang, 47]);
                             }
                             else if (this.PowerHP == 0)
                             {
-                                this.Fail(Languages[(int)(SelLang), 48]);
+                                this.Fail(Languages[SelLang, 48]);
                             }
                             else if ((this.FL_ReducerTemp == true) && (this.ReducerTemp < 50))
                             {
-                                this.Fail(Languages[(int)(SelLang), 49]);
+                                this.Fail(Languages[SelLang, 49]);
                             }
                             else
                             {
                                 this.SwitchtoPetrol();
                                 this.SumMinPetrolTime = 0;
                                 this.BrMinPetrolTime = 0;
-                                this.labelKoef2.Text = Languages[(int)(SelLang), 51];
+                                this.labelKoef2.Text = Languages[SelLang, 51];
 
                                 this.Alg_Step = 2;
                             }
@@ -1143,7 +1140,7 @@ namespace Drabetra
                             if (this.BrMinPetrolTime == 60)
                             {
                                 this.MinPetrolTime = this.SumMinPetrolTime / 60f;
-                                this.labelKoef2.Text = Languages[(int)(SelLang), 142];
+                                this.labelKoef2.Text = Languages[SelLang, 142];
                                 this.MaxPetrolTime = 0;
                                 this.buttonATNextN.Visible = true;
                                 this.labelMaxPetrolTime.Visible = true;
@@ -1172,7 +1169,7 @@ namespace Drabetra
                     // Alg_Step == 4
                     case 4:
                         {
-                            this.labelKoef2.Text = Languages[(int)(SelLang), 143];
+                            this.labelKoef2.Text = Languages[SelLang, 143];
                             // KoefHighRetries and KoefLowRetries allow two out-of-range results to be
                             // retried at 1.4 or 1.1 before the hard limits of 2.5 and 1 apply.
                             this.KoefHighRetries = 2;
@@ -1228,11 +1225,11 @@ namespace Drabetra
                                         }
                                     }
 
-                                    if (NewKoef < (decimal)1)
+                                    if (NewKoef < 1)
                                     {
                                         if (this.KoefLowRetries == 0)
                                         {
-                                            NewKoef = (decimal)1;
+                                            NewKoef = 1;
                                         }
                                         else
                                         {
@@ -1267,12 +1264,12 @@ namespace Drabetra
                                 // raise the same messages 43 and 42.
                                 if (this.akoefWork[this.Benzin_CK] == 191)
                                 {
-                                    this.Fail(Languages[(int)(SelLang), 43]);
+                                    this.Fail(Languages[SelLang, 43]);
                                 }
 
                                 if (this.akoefWork[this.Benzin_CK] == 0)
                                 {
-                                    this.Fail(Languages[(int)(SelLang), 42]);
+                                    this.Fail(Languages[SelLang, 42]);
                                 }
 
                                 break;
@@ -1328,14 +1325,14 @@ namespace Drabetra
                                     this.FL_DonotSend_Map = true;
                                     this.checkedListBox3.SelectedIndex = 1;
                                     this.FL_DonotSend_Map = false;
-                                    this.buttonSAutoTuningN.Text = Languages[(int)(SelLang), 30];
+                                    this.buttonSAutoTuningN.Text = Languages[SelLang, 30];
                                     this.labelKoef.Text = Convert.ToString(this.HextoOne(this.akoefWork[this.Benzin_CK]));
                                     this.MakeCurve();
                                     this.MakeMAPTable();
 
                                     // The work pressure is the mean of the step-7 samples divided
                                     // by PressStep * 10.
-                                    this.numericUpDownWorkPress.Value = (decimal)(this.PressWorkSum / this.PressWorkBr) / (decimal)(PressStep * 10);
+                                    this.numericUpDownWorkPress.Value = (decimal)(this.PressWorkSum / this.PressWorkBr) / (PressStep * 10);
                                 }
                                 else
                                 {
@@ -1350,7 +1347,7 @@ namespace Drabetra
                                         }
                                         else
                                         {
-                                            this.Fail(Languages[(int)(SelLang), 42]);
+                                            this.Fail(Languages[SelLang, 42]);
                                             break;
                                         }
 
@@ -1372,7 +1369,7 @@ namespace Drabetra
                                         }
                                         else
                                         {
-                                            this.Fail(Languages[(int)(SelLang), 43]);
+                                            this.Fail(Languages[SelLang, 43]);
                                             break;
                                         }
 

@@ -170,7 +170,7 @@ namespace Drabetra
 							// give a sum of 0x89; inverted that is 0x76, plus 4 gives 0x7A.
 							CRCR = (byte)~CRCR;
 							CRCR += 4;
-							DataRdy = (CRCR == i) ? true : false;                // Контроль КК ОК
+							DataRdy = CRCR == i;                // Контроль КК ОК
 							if (DataRdy)
 							{
 								// Packets are handled here only when RxStateBoot is 0. While the
@@ -178,8 +178,7 @@ namespace Drabetra
 								// dropped.
 								if (RxStateBoot == 0)                                    // работаем с Бардолини
 								{		
-									byte RX = Rx_Cmd;								// Rx_Cmd для switch
-									switch (RX)
+									switch (Rx_Cmd)
 										{
 
 											// These command codes are write acknowledgements that
@@ -296,7 +295,7 @@ namespace Drabetra
 												{
 													
 													
-													switch ((int)(Addr + i5))
+													switch (Addr + i5)
 													{
 														case 0x10:                                // прямая связь ответ по RPM_PG
 															// Little-endian 16-bit value scaled down by 100 to
@@ -308,8 +307,8 @@ namespace Drabetra
 															// A value below the minimum is forced to the
 															// maximum, not the minimum. At or above the maximum
 															// the label text is left unchanged.
-															if (RPMPtoG < (int)trackBarRPMPtoG.MinValue) RPMPtoG = (byte)trackBarRPMPtoG.MaxValue;
-															if (RPMPtoG >= (int)trackBarRPMPtoG.MaxValue) RPMPtoG = (byte)trackBarRPMPtoG.MaxValue;
+															if (RPMPtoG < trackBarRPMPtoG.MinValue) RPMPtoG = (byte)trackBarRPMPtoG.MaxValue;
+															if (RPMPtoG >= trackBarRPMPtoG.MaxValue) RPMPtoG = (byte)trackBarRPMPtoG.MaxValue;
 															else GlabelRPMPtoG.Text = System.Convert.ToString(RPMPtoG * 100);
 															trackBarRPMPtoG.Value = RPMPtoG;
 															Timer_RPMPtoG = 0;
@@ -318,8 +317,8 @@ namespace Drabetra
 															RPMGtoP = (ushort)(RecBufData[i5 + 4] * 256);
 															RPMGtoP += RecBufData[i5 + 3];
 															RPMGtoP /= 100;
-															if (RPMGtoP < (int)trackBarRPMGtoP.MinValue) RPMGtoP = (byte)trackBarRPMGtoP.MaxValue;
-															if (RPMGtoP >= (int)trackBarRPMGtoP.MaxValue) RPMGtoP = (byte)trackBarRPMGtoP.MaxValue;
+															if (RPMGtoP < trackBarRPMGtoP.MinValue) RPMGtoP = (byte)trackBarRPMGtoP.MaxValue;
+															if (RPMGtoP >= trackBarRPMGtoP.MaxValue) RPMGtoP = (byte)trackBarRPMGtoP.MaxValue;
 															else GlabelRPMGtoP.Text = System.Convert.ToString(RPMGtoP * 100);
 															trackBarRPMGtoP.Value = RPMGtoP;
 															Timer_RPMGtoP = 0;
@@ -339,8 +338,8 @@ namespace Drabetra
 															// 100-rpm steps above. For example, 1500 gives step
 															// 30.
 															RPMGtoPIdle /= 50;
-															if (RPMGtoPIdle < (int)trackBarRPMGtoPIdle.MinValue) RPMGtoPIdle = (byte)trackBarRPMGtoPIdle.MaxValue;
-															if (RPMGtoPIdle >= (int)trackBarRPMGtoPIdle.MaxValue) RPMGtoPIdle = (byte)trackBarRPMGtoPIdle.MaxValue;
+															if (RPMGtoPIdle < trackBarRPMGtoPIdle.MinValue) RPMGtoPIdle = (byte)trackBarRPMGtoPIdle.MaxValue;
+															if (RPMGtoPIdle >= trackBarRPMGtoPIdle.MaxValue) RPMGtoPIdle = (byte)trackBarRPMGtoPIdle.MaxValue;
 															else GlabelRPMGtoPIdle.Text = System.Convert.ToString(RPMGtoPIdle * 50);
 															trackBarRPMGtoPIdle.Value = RPMGtoPIdle;
 															Timer_RPMGtoPIdle = 0;
@@ -352,7 +351,7 @@ namespace Drabetra
 															tempTime /= 25;
 															// Out-of-range values are shown as 0, and 0 shows
 															// the "off" text from language entry 95.
-															if (tempTime > (int)trackBarMinGASTime.MaxValue) tempTime = 0;
+															if (tempTime > trackBarMinGASTime.MaxValue) tempTime = 0;
 															if (tempTime == 0)
 																GlabelMinGASTime.Text = Languages[SelLang, 95];
 															trackBarMinGASTime.Value = tempTime;
@@ -366,8 +365,8 @@ namespace Drabetra
 															// from the trackbar value before the assignment, so
 															// it shows the previous setting.
 															tempTime /= 125;
-															if (tempTime < (int)trackBarMaxGASTime.MinValue) tempTime = (ushort)trackBarMaxGASTime.MaxValue;
-															if (tempTime >= (int)trackBarMaxGASTime.MaxValue) tempTime = (ushort)trackBarMaxGASTime.MaxValue;
+															if (tempTime < trackBarMaxGASTime.MinValue) tempTime = (ushort)trackBarMaxGASTime.MaxValue;
+															if (tempTime >= trackBarMaxGASTime.MaxValue) tempTime = (ushort)trackBarMaxGASTime.MaxValue;
 															else GlabelMaxGASTime.Text = StrMS05((ushort)trackBarMaxGASTime.Value);
 															trackBarMaxGASTime.Value = tempTime;
 															Timer_MaxGASTime = 0;
@@ -378,8 +377,8 @@ namespace Drabetra
 															tempTime += RecBufData[i5 + 3];
 															tempTime /= 25;
 															// Out-of-range start pulses fall back to step 38.
-															if (tempTime > (int)trackBarStartPulse.MaxValue) tempTime = 38;
-															if (tempTime < (int)trackBarStartPulse.MinValue) tempTime = 38;
+															if (tempTime > trackBarStartPulse.MaxValue) tempTime = 38;
+															if (tempTime < trackBarStartPulse.MinValue) tempTime = 38;
 							
 															// The label is set from the old trackbar value,
 															// before the new value is assigned on the next line.
@@ -392,7 +391,7 @@ namespace Drabetra
 															tempTime = (ushort)(RecBufData[i5 + 4] * 256);
 															tempTime += RecBufData[i5 + 3];
 															tempTime /= 25;
-															if (tempTime > (int)trackBarMilSecPPH.MaxValue) tempTime = 0;
+															if (tempTime > trackBarMilSecPPH.MaxValue) tempTime = 0;
 															if (tempTime == 0)
 																GlabelMilSecPPH.Text = Languages[SelLang, 95];
 															trackBarMilSecPPH.Value = tempTime;
@@ -404,7 +403,7 @@ namespace Drabetra
 															tempTime = (ushort)(RecBufData[i5 + 4] * 256);
 															tempTime += RecBufData[i5 + 3];
 															tempTime /= 10;
-															if (tempTime > (int)trackBarHtoS.MaxValue) tempTime = 0;
+															if (tempTime > trackBarHtoS.MaxValue) tempTime = 0;
 															if (tempTime == 0)
 																GlabelHtoS.Text = Languages[SelLang, 95];
 															trackBarHtoS.Value = tempTime;
@@ -417,42 +416,42 @@ namespace Drabetra
 															// Single-byte settings from here on sit at one
 															// address each and are read from offset i5+3. The
 															// byte is clamped in the receive buffer itself.
-															if (RecBufData[i5 + 3] > (int)trackBarTempSwitch.MaxValue) RecBufData[i5 + 3] = 40;
+															if (RecBufData[i5 + 3] > trackBarTempSwitch.MaxValue) RecBufData[i5 + 3] = 40;
 															GlabelTempSwitch.Text = System.Convert.ToString(trackBarTempSwitch.Value) + "\u00b0C";
 															trackBarTempSwitch.Value = RecBufData[i5 + 3];
 															Timer_TempSwitch = 0;
 															break;
 
 														case 0x2F:                                       // IgnGAS ответ по TxP76
-															if (RecBufData[i5 + 3] >= (int)trackBarIgnGAS.MaxValue) RecBufData[i5 + 3] = (byte)trackBarIgnGAS.MaxValue;
+															if (RecBufData[i5 + 3] >= trackBarIgnGAS.MaxValue) RecBufData[i5 + 3] = (byte)trackBarIgnGAS.MaxValue;
 															else GlabelIgnGAS.Text = System.Convert.ToString(trackBarIgnGAS.Value) + "\u00b0C";
 															trackBarIgnGAS.Value = RecBufData[i5 + 3];
 															Timer_IgnGAS = 0;
 															break;
 
 														case 0x30:                                       // Dcold ответ по PrP
-															if (RecBufData[i5 + 3]<(int)trackBarDcold.MinValue) RecBufData[i5 + 3] = (byte)trackBarDcold.MinValue;
-															if (RecBufData[i5 + 3] > (int)trackBarDcold.MaxValue) RecBufData[i5 + 3] = 5;
+															if (RecBufData[i5 + 3]<trackBarDcold.MinValue) RecBufData[i5 + 3] = (byte)trackBarDcold.MinValue;
+															if (RecBufData[i5 + 3] > trackBarDcold.MaxValue) RecBufData[i5 + 3] = 5;
 															GlabelDcold.Text = System.Convert.ToString(trackBarDcold.Value) + " sec";
 															trackBarDcold.Value = RecBufData[i5 + 3];
 															Timer_Dcold = 0;
 															break;
 
 														case 0x31:                                       // Dwarm ответ по PrP
-															if (RecBufData[i5 + 3] < (int)trackBarDwarm.MinValue) RecBufData[i5 + 3] = (byte)trackBarDwarm.MinValue;
-															if (RecBufData[i5 + 3] > (int)trackBarDwarm.MaxValue) RecBufData[i5 + 3] = 3;
+															if (RecBufData[i5 + 3] < trackBarDwarm.MinValue) RecBufData[i5 + 3] = (byte)trackBarDwarm.MinValue;
+															if (RecBufData[i5 + 3] > trackBarDwarm.MaxValue) RecBufData[i5 + 3] = 3;
 															GlabelDwarm.Text = System.Convert.ToString(trackBarDwarm.Value) + " sec";
 															trackBarDwarm.Value = RecBufData[i5 + 3];
 															Timer_Dwarm = 0;
 															break;
 
 														case 0x32:                                       // PressSwitch ответ по Pres
-															if (RecBufData[i5 + 3]<(int)trackBarPressSwitch.MinValue)
+															if (RecBufData[i5 + 3]<trackBarPressSwitch.MinValue)
 															{
 																RecBufData[i5 + 3] = (byte)trackBarPressSwitch.MinValue;
 															}
 
-															if (RecBufData[i5 + 3] >= (int)trackBarPressSwitch.MaxValue)
+															if (RecBufData[i5 + 3] >= trackBarPressSwitch.MaxValue)
 															{
 																RecBufData[i5 + 3] = (byte)trackBarPressSwitch.MaxValue;
 															}
@@ -462,12 +461,12 @@ namespace Drabetra
 															break;
 														case 0x33:                                       // TimeCyl ответ по tPr
 
-															if (RecBufData[i5 + 3] < (int)trackBarTimeCyl.MinValue)
+															if (RecBufData[i5 + 3] < trackBarTimeCyl.MinValue)
 															{
 																RecBufData[i5 + 3] = (byte)trackBarTimeCyl.MinValue;
 															}
 
-															if (RecBufData[i5 + 3] >= (int)trackBarTimeCyl.MaxValue)
+															if (RecBufData[i5 + 3] >= trackBarTimeCyl.MaxValue)
 															{
 																RecBufData[i5 + 3] = (byte)trackBarTimeCyl.MaxValue;
 															}
@@ -477,15 +476,15 @@ namespace Drabetra
 															break;
 
 														case 0x34:                                       // SecPPH ответ по s_pen_t20
-															if (RecBufData[i5 + 3] > (int)trackBarSecPPH.MaxValue) RecBufData[i5 + 3] = 0;
+															if (RecBufData[i5 + 3] > trackBarSecPPH.MaxValue) RecBufData[i5 + 3] = 0;
 															if (RecBufData[i5 + 3] == 0)
 																GlabelSecPPH.Text = Languages[SelLang, 95];
 															trackBarSecPPH.Value = RecBufData[i5 + 3];
 															Timer_SecPPH = 0;
 															break;
 														case 0x35:                                       // PWM ответ по Pres
-															if (RecBufData[i5 + 3] < (int)trackBarPWM.MinValue) RecBufData[i5 + 3] = (byte)40;
-															if (RecBufData[i5 + 3] > (int)trackBarPWM.MaxValue) RecBufData[i5 + 3] = (byte)40;
+															if (RecBufData[i5 + 3] < trackBarPWM.MinValue) RecBufData[i5 + 3] = 40;
+															if (RecBufData[i5 + 3] > trackBarPWM.MaxValue) RecBufData[i5 + 3] = 40;
 
 															GlabelPWM.Text = System.Convert.ToString(trackBarPWM.Value + " %"); ;
 															trackBarPWM.Value = RecBufData[i5 + 3];
@@ -501,8 +500,8 @@ namespace Drabetra
 															break;
 
 														case 0x37:                                      // SLDelay
-															if (RecBufData[i5 + 3] < (int)trackBarSLDelay.MinValue) RecBufData[i5 + 3] = (byte)trackBarSLDelay.MinValue;
-															if (RecBufData[i5 + 3] > (int)trackBarSLDelay.MaxValue) RecBufData[i5 + 3] = (byte)trackBarSLDelay.MaxValue;
+															if (RecBufData[i5 + 3] < trackBarSLDelay.MinValue) RecBufData[i5 + 3] = (byte)trackBarSLDelay.MinValue;
+															if (RecBufData[i5 + 3] > trackBarSLDelay.MaxValue) RecBufData[i5 + 3] = (byte)trackBarSLDelay.MaxValue;
 															// The label shows 2 to the power of (step − 1)
 															// seconds. For example, step 4 gives 8 sec. It uses
 															// the value from before the assignment.
@@ -829,7 +828,7 @@ namespace Drabetra
 															break;
 
 														case 0x43:                                      // SelfCleaning
-															if (RecBufData[i5 + 3] > (int)trackBarSelfCleaning.MaxValue) RecBufData[i5 + 3] = 0;
+															if (RecBufData[i5 + 3] > trackBarSelfCleaning.MaxValue) RecBufData[i5 + 3] = 0;
 															if (RecBufData[i5 + 3] == 0)
 																GlabelSelfCleaning.Text = Languages[SelLang, 95];
 															trackBarSelfCleaning.Value = RecBufData[i5 + 3];
@@ -891,8 +890,8 @@ namespace Drabetra
 														case 0x48:                                      // TempGtoP
 															// The byte is read as signed. Above the maximum it
 															// drops to the minimum, and the minimum means "off".
-															if (((sbyte)RecBufData[i5 + 3]) > (int)trackBarTempGtoP.MaxValue) RecBufData[i5 + 3] = (byte)trackBarTempGtoP.MinValue;
-															if (((sbyte)RecBufData[i5 + 3]) <= (int)trackBarTempGtoP.MinValue)
+															if (((sbyte)RecBufData[i5 + 3]) > trackBarTempGtoP.MaxValue) RecBufData[i5 + 3] = (byte)trackBarTempGtoP.MinValue;
+															if (((sbyte)RecBufData[i5 + 3]) <= trackBarTempGtoP.MinValue)
 															{
 																RecBufData[i5 + 3] = (byte)trackBarTempGtoP.MinValue;
 																GlabelTempGtoP.Text = Languages[SelLang, 95];
@@ -2004,8 +2003,8 @@ namespace Drabetra
 												LabelKoef25.Visible = true;
 												LabelKoef31.Visible = true;
 
-												checkedListBox4.SetItemCheckState((int)DrivingMode, CheckState.Checked);
-												checkedListBox3.SetItemCheckState((int)DrivingMode, CheckState.Checked);
+												checkedListBox4.SetItemCheckState(DrivingMode, CheckState.Checked);
+												checkedListBox3.SetItemCheckState(DrivingMode, CheckState.Checked);
 
 												FL_MustCalcKoef = true;
 												FL_MustSendKoef = true;
@@ -2025,7 +2024,7 @@ namespace Drabetra
 											case 0x8c:  // PPH  
 												FL_DonotSend_NUDPPH = true;
 												if (RecBufData[0] > 7) RecBufData[0] = 0;
-												numericUpDownPPH.Value = (decimal)RecBufData[0];
+												numericUpDownPPH.Value = RecBufData[0];
 												FL_DonotSend_NUDPPH = false;
 												break;
 
@@ -2056,7 +2055,7 @@ namespace Drabetra
 														TX_ISR(Cmd1F);
 														Cmd22[2] = 0;
 														TX_ISR(Cmd22);
-														if (((int)trackBarHtoS.Value * 10 < WorkedTime) && ((int)trackBarHtoS.Value > 0))
+														if ((trackBarHtoS.Value * 10 < WorkedTime) && (trackBarHtoS.Value > 0))
 															MessageBox.Show(Languages[SelLang, 260]);
 													}
 
@@ -2263,9 +2262,9 @@ namespace Drabetra
 												DrawGraphKoef();
 												DrawOBDGraphCorrBoth();
 
-												MaxTimePOL = (ushort)RecBufData[23];
-												MinTimeP = (ushort)RecBufData[24];
-												MinTimeG = (ushort)RecBufData[25];
+												MaxTimePOL = RecBufData[23];
+												MinTimeP = RecBufData[24];
+												MinTimeG = RecBufData[25];
 
 												gLabelSysErrorsMinTPVal.Text = System.Convert.ToString(MinTimeP * 0.1);
 												gLabelSysErrorsMinTGVal.Text = System.Convert.ToString(MinTimeG * 0.1);
@@ -2511,11 +2510,11 @@ namespace Drabetra
 
 												if (RecBufData[4] < 2) RecBufData[4] = 90;
 												if (RecBufData[4] > 240) RecBufData[4] = 90;
-												numericUpDownGPHighRPMfrom.Value = (decimal)(RecBufData[4] * 50);
+												numericUpDownGPHighRPMfrom.Value = RecBufData[4] * 50;
 
 												if (RecBufData[5] < 2) RecBufData[5] = 180;
 												if (RecBufData[5] > 240) RecBufData[5] = 180;
-												numericUpDownGPHighRPMto.Value = (decimal)(RecBufData[5] * 50);
+												numericUpDownGPHighRPMto.Value = RecBufData[5] * 50;
 
 												Cmd2D[3] = RecBufData[0];
 												Cmd2D[4] = RecBufData[1];
@@ -2549,7 +2548,7 @@ namespace Drabetra
 												}
 
 												if (RecBufData[1] > 110) RecBufData[1] = 110;
-												numericUpDownGPLowRPM.Value = (decimal)(RecBufData[1] * 10);
+												numericUpDownGPLowRPM.Value = RecBufData[1] * 10;
 												Cmd2E[3] = RecBufData[0];
 												Cmd2E[4] = RecBufData[1];
 												Timer_GPLow = 0;
@@ -2559,7 +2558,7 @@ namespace Drabetra
 
 												FL_OBDRPM = true;
 												if (checkBoxOBDAdapt.Checked) groupBoxOBDRPM.Visible = true;
-												if (RecBufData[0] > (int)trackBarOBDRPM.MaxValue) RecBufData[0] = (byte)trackBarOBDRPM.MinValue;
+												if (RecBufData[0] > trackBarOBDRPM.MaxValue) RecBufData[0] = (byte)trackBarOBDRPM.MinValue;
 												if (RecBufData[0] == 0)
 													GlabelOBDRPM.Text = Languages[SelLang, 95];
 												trackBarOBDRPM.Value = RecBufData[0];
@@ -2679,10 +2678,10 @@ namespace Drabetra
 
 
 
-												comboBoxOBDE1.SelectedIndex = (int)UshortToDec(RecBufData[3], RecBufData[4]);
-												comboBoxOBDE2.SelectedIndex = (int)UshortToDec(RecBufData[5], RecBufData[6]);
-												comboBoxOBDE3.SelectedIndex = (int)UshortToDec(RecBufData[7], RecBufData[8]);
-												comboBoxOBDE4.SelectedIndex = (int)UshortToDec(RecBufData[9], RecBufData[10]);
+												comboBoxOBDE1.SelectedIndex = UshortToDec(RecBufData[3], RecBufData[4]);
+												comboBoxOBDE2.SelectedIndex = UshortToDec(RecBufData[5], RecBufData[6]);
+												comboBoxOBDE3.SelectedIndex = UshortToDec(RecBufData[7], RecBufData[8]);
+												comboBoxOBDE4.SelectedIndex = UshortToDec(RecBufData[9], RecBufData[10]);
 
 												Timer_OBDEClear = 0;
 												break;

@@ -100,7 +100,7 @@ namespace Drabetra
             {
                 // The message text comes from the Languages table, indexed by the selected
                 // language and entry 80.
-                _ = MessageBox.Show(Languages[(int)SelLang, 80]);
+                _ = MessageBox.Show(Languages[SelLang, 80]);
                 return;
             }
             saveFileDialogAD.InitialDirectory = Path.GetFullPath(cliDataPath);

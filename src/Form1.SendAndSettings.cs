@@ -315,7 +315,7 @@ namespace Drabetra
                 Cmd05[1] = 0x03;
                 Cmd05[2] = 0x00;
                 Cmd05[3] = 0x39;
-                Cmd05[4] = (byte)Curr_TSensor;
+                Cmd05[4] = Curr_TSensor;
 
                 TX_ISR(Cmd05);
             }
@@ -402,7 +402,7 @@ namespace Drabetra
                 Cmd05[1] = 0x03;
                 Cmd05[2] = 0x00;
                 Cmd05[3] = 0x3B;
-                Cmd05[4] = (byte)Curr_PSensor;
+                Cmd05[4] = Curr_PSensor;
 
                 TX_ISR(Cmd05);
 
@@ -410,7 +410,7 @@ namespace Drabetra
                 Cmd05[1] = 0x03;
                 Cmd05[2] = 0x00;
                 Cmd05[3] = 0x4B;
-                Cmd05[4] = (byte)Curr_PSensorBox;
+                Cmd05[4] = Curr_PSensorBox;
 
                 TX_ISR(Cmd05);
             }

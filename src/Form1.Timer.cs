@@ -24,7 +24,7 @@ namespace Drabetra
         {
             // The conversion uses the current culture, so the decimal separator follows the system
             // locale.
-            string str = Convert.ToString(((double)value * 0.1));
+            string str = Convert.ToString(value * 0.1);
             int i = str.Length;
             if (i > 3)
                 i = 3;
@@ -43,7 +43,7 @@ namespace Drabetra
         /// </summary>
         public string StrMS01S(Int16 value)
         {
-            string str = Convert.ToString(((double)value * 0.1));
+            string str = Convert.ToString(value * 0.1);
             int i = str.Length;
             if (value >= 0)
             {
@@ -75,7 +75,7 @@ namespace Drabetra
         /// </summary>
         public string StrMS05(UInt16 value)
         {
-            string str = Convert.ToString(((double)value * 0.5));
+            string str = Convert.ToString(value * 0.5);
             int i = str.Length;
             if (i > 4)
                 i = 4;
@@ -531,7 +531,7 @@ namespace Drabetra
                     // standing for 6000 rpm, minus 8 to centre a 16-pixel marker. For example,
                     // with a width of 620 and a header of 20, an RPM of 3000 gives
                     // 600/6000*3000+20-8 = 312.
-                    MBX = (int)((float)(dataGridView1.Size.Width - dataGridView1.RowHeadersWidth) / 6000 * (float)RPM) + dataGridView1.RowHeadersWidth - 8;
+                    MBX = (int)((float)(dataGridView1.Size.Width - dataGridView1.RowHeadersWidth) / 6000 * RPM) + dataGridView1.RowHeadersWidth - 8;
                     // Clamped so the 16-pixel marker stays inside the grid.
                     if (MBX > dataGridView1.Size.Width - 16) MBX = dataGridView1.Size.Width - 16;
                     if (WorkKoef == 0)
@@ -543,7 +543,7 @@ namespace Drabetra
                         // The row comes from WorkKoef/2 (integer division) plus 1 for the header,
                         // with the height split into 17 parts. For example, a height of 340 and a
                         // WorkKoef of 6 give 20*4+4 = 84.
-                        MBY = (int)((float)dataGridView1.Size.Height / 17 * (float)(WorkKoef / 2 + 1)) + 4;
+                        MBY = (int)((float)dataGridView1.Size.Height / 17 * (WorkKoef / 2 + 1)) + 4;
                     }
                     if (MBY > dataGridView1.Size.Height - 16) MBY = dataGridView1.Size.Height - 16;
 
@@ -926,7 +926,7 @@ namespace Drabetra
                     Cmd05[2] = 0x00;
                     Cmd05[3] = 60;
                     // Five consecutive bytes follow parameter 60, so the length byte is 7.
-                    Cmd05[4] = (byte)(SLArr[0]);
+                    Cmd05[4] = SLArr[0];
                     Cmd05[5] = (byte)trackBarReserve.Value;
                     Cmd05[6] = (byte)trackBarOneFour.Value;
                     Cmd05[7] = (byte)trackBarTwoFour.Value;

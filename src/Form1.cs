@@ -82,36 +82,36 @@ namespace Drabetra
                 switch (DrivingMode)
                 {
                     case 0:
-                        tmpCalc = (double)(akoefWork[s] + ModeTable[0, s]);
-                        if (tmpCalc > (double)((byte)0xBF)) { tmpCalc = (double)((byte)0xBF); }
+                        tmpCalc = akoefWork[s] + ModeTable[0, s];
+                        if (tmpCalc > 0xBF) { tmpCalc = 0xBF; }
                         if (tmpCalc < 0) { tmpCalc = 0; }
                         akoefArr[1, s] = (byte)tmpCalc;
                         // Mode 2 is derived from the clamped mode 1 value, so a clamp at mode 1
                         // carries over into mode 2.
-                        tmpCalc = (double)(akoefArr[1, s] + ModeTable[1, s]);
-                        if (tmpCalc > (double)((byte)0xBF)) { tmpCalc = (double)((byte)0xBF); }
+                        tmpCalc = akoefArr[1, s] + ModeTable[1, s];
+                        if (tmpCalc > 0xBF) { tmpCalc = 0xBF; }
                         if (tmpCalc < 0) { tmpCalc = 0; }
                         akoefArr[2, s] = (byte)tmpCalc;
                         break;
                     case 1:
-                        tmpCalc = (double)(akoefWork[s] - ModeTable[0, s]);
-                        if (tmpCalc > (double)((byte)0xBF)) { tmpCalc = (double)((byte)0xBF); }
+                        tmpCalc = akoefWork[s] - ModeTable[0, s];
+                        if (tmpCalc > 0xBF) { tmpCalc = 0xBF; }
                         if (tmpCalc < 0) { tmpCalc = 0; }
                         akoefArr[0, s] = (byte)tmpCalc;
-                        tmpCalc = (double)(akoefWork[s] + ModeTable[1, s]);
-                        if (tmpCalc > (double)((byte)0xBF)) { tmpCalc = (double)((byte)0xBF); }
+                        tmpCalc = akoefWork[s] + ModeTable[1, s];
+                        if (tmpCalc > 0xBF) { tmpCalc = 0xBF; }
                         if (tmpCalc < 0) { tmpCalc = 0; }
                         akoefArr[2, s] = (byte)tmpCalc;
                         break;
                     case 2:
-                        tmpCalc = (double)(akoefWork[s] - ModeTable[1, s]);
-                        if (tmpCalc > (double)((byte)0xBF)) { tmpCalc = (double)((byte)0xBF); }
+                        tmpCalc = akoefWork[s] - ModeTable[1, s];
+                        if (tmpCalc > 0xBF) { tmpCalc = 0xBF; }
                         if (tmpCalc < 0) { tmpCalc = 0; }
                         akoefArr[1, s] = (byte)tmpCalc;
                         // Mode 0 is derived from the clamped mode 1 value, going down the chain in
                         // reverse.
-                        tmpCalc = (double)(akoefArr[1, s] - ModeTable[0, s]);
-                        if (tmpCalc > (double)((byte)0xBF)) { tmpCalc = (double)((byte)0xBF); }
+                        tmpCalc = akoefArr[1, s] - ModeTable[0, s];
+                        if (tmpCalc > 0xBF) { tmpCalc = 0xBF; }
                         if (tmpCalc < 0) { tmpCalc = 0; }
                         akoefArr[0, s] = (byte)tmpCalc;
                         break;
@@ -180,7 +180,7 @@ namespace Drabetra
 
             for (i = 0; i < 10; i++)
             {
-                if ((Mask_OBD_config & (0x01 << i)) == ((byte)0x00))
+                if ((Mask_OBD_config & (0x01 << i)) == 0x00)
                 {
                     OBD_AV_SET_Mask &= (UInt16)(~(0x01 << i));
                     OBD_AV_SET_Mask_Old &= (UInt16)(~(0x01 << i));
@@ -232,7 +232,7 @@ namespace Drabetra
             // Packs one byte per enabled reading, starting at Cmd64[5]. The byte holds (index+1)
             // in the high nibble, and reading 8 also sets bit 0. Cmd64[1] and Cmd64[3] become the
             // count plus 3 and plus 1, so 2 enabled readings give 5 and 3.
-            j = (byte)0x00;
+            j = 0x00;
             // The loop scans 15 bits although only 10 are set here. Cmd64 needs room for up to 19
             // bytes.
             for (k = 0; k < 15; k++)
@@ -331,7 +331,7 @@ namespace Drabetra
                 }
             }
 
-            j = (byte)0x00;
+            j = 0x00;
             for (k = 0; k < 15; k++)
             {
                 if ((OBD_AV_SET_Mask & (0x01 << k)) != 0x00)
