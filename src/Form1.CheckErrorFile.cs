@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DOALabel;
 using CButtonLib;
 using gLabel;
 using DropDownContainer;
@@ -35,9 +34,8 @@ namespace Drabetra
                 Show_Error_File();
                 return false;
             }
-            // Each if (0 == 0) block only limits the scope of mi, so the same name can be reused
-            // for every field.
-            if (0 == 0)
+            // Each block only limits the scope of mi, so the same name can be reused for every
+            // field.
             {
                 // The range is taken from the track bar itself, so setting Value later cannot go
                 // out of range for this field.
@@ -47,7 +45,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Int32 mi = Int32.Parse(StrArr[7], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarRPMGtoP.MinValue) || (mi > trackBarRPMGtoP.MaxValue))
@@ -55,7 +52,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Int32 mi = Int32.Parse(StrArr[8], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarRPMGtoPIdle.MinValue) || (mi > trackBarRPMGtoPIdle.MaxValue))
@@ -63,7 +59,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Int32 mi = Int32.Parse(StrArr[9], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarMinGASTime.MinValue) || (mi > trackBarMinGASTime.MaxValue))
@@ -71,7 +66,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Int32 mi = Int32.Parse(StrArr[10], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarMaxGASTime.MinValue) || (mi > trackBarMaxGASTime.MaxValue))
@@ -79,7 +73,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Int32 mi = Int32.Parse(StrArr[11], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarStartPulse.MinValue) || (mi > trackBarStartPulse.MaxValue))
@@ -87,7 +80,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Int32 mi = Int32.Parse(StrArr[12], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarMilSecPPH.MinValue) || (mi > trackBarMilSecPPH.MaxValue))
@@ -95,7 +87,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Int32 mi = Int32.Parse(StrArr[13], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarHtoS.MinValue) || (mi > trackBarHtoS.MaxValue))
@@ -103,7 +94,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 // Byte.Parse already throws for anything outside 0..255 or negative, before the
                 // track bar range is compared.
@@ -113,7 +103,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[15], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarIgnGAS.MinValue) || (mi > trackBarIgnGAS.MaxValue))
@@ -121,7 +110,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[16], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarDcold.MinValue) || (mi > trackBarDcold.MaxValue))
@@ -129,7 +117,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[17], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarDwarm.MinValue) || (mi > trackBarDwarm.MaxValue))
@@ -137,7 +124,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[18], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarPressSwitch.MinValue) || (mi > trackBarPressSwitch.MaxValue))
@@ -145,7 +131,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[19], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarTimeCyl.MinValue) || (mi > trackBarTimeCyl.MaxValue))
@@ -153,7 +138,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[20], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarSecPPH.MinValue) || (mi > trackBarSecPPH.MaxValue))
@@ -161,7 +145,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[21], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarPWM.MinValue) || (mi > trackBarPWM.MaxValue))
@@ -169,13 +152,11 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 // This field is parsed only so that a non-numeric value throws. Its range is not
                 // checked, and it is not loaded into the form below.
                 Byte mi = Byte.Parse(StrArr[22], System.Globalization.NumberStyles.Integer);
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[23], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarSLDelay.MinValue) || (mi > trackBarSLDelay.MaxValue))
@@ -183,11 +164,9 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[24], System.Globalization.NumberStyles.Integer);
             }//Support_TSensor
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[25], System.Globalization.NumberStyles.Integer);
                 if ((mi > 2))
@@ -195,11 +174,9 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[26], System.Globalization.NumberStyles.Integer);
             }//Support_PSensor
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[27], System.Globalization.NumberStyles.Integer);
                 if ((mi > 2))
@@ -210,7 +187,6 @@ namespace Drabetra
             // Fields 28..32 hold the sensor-level block. The first is the selector, at most 7. The
             // other four go straight to the Reserve, OneFour, TwoFour and ThreeFour track bars.
             Byte[] tB_CBSL = new Byte[5];
-            if (0 == 0)
             {
                 for (Int32 i = 0; i < 5; i++)
                 {
@@ -221,15 +197,12 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }//Начало данных для SensorLevel
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[33], System.Globalization.NumberStyles.Integer);//FGnotG
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[34], System.Globalization.NumberStyles.Integer);//checkBoxRPMGtoPLed
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[35], System.Globalization.NumberStyles.Integer);
                 if ((mi < trackBarSelfCleaning.MinValue) || (mi > trackBarSelfCleaning.MaxValue))
@@ -237,23 +210,18 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[36], System.Globalization.NumberStyles.Integer);//checkBoxUseMap
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[37], System.Globalization.NumberStyles.Integer);
             }//checkBoxTogether
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[38], System.Globalization.NumberStyles.Integer);
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[39], System.Globalization.NumberStyles.Integer);
             }//checkBoxLowRes
-            if (0 == 0)
             {
                 // SByte is used because this threshold may be negative. Values outside -128..127
                 // throw.
@@ -263,7 +231,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[41], System.Globalization.NumberStyles.Integer);
                 if ((mi > 1))
@@ -271,7 +238,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }//TCC 0 - not use, 1 - use
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[42], System.Globalization.NumberStyles.Integer);
                 if ((mi > 1))
@@ -279,27 +245,21 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }//PCC 0 - not use, 1 - use
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[43], System.Globalization.NumberStyles.Integer);//TCConst
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[44], System.Globalization.NumberStyles.Integer);//TCLinear
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[45], System.Globalization.NumberStyles.Integer);//PCConst
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[46], System.Globalization.NumberStyles.Integer);//PCLinear
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[47], System.Globalization.NumberStyles.Integer);
             }//нечего
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[48], System.Globalization.NumberStyles.Integer);
                 if ((mi > 1))
@@ -307,11 +267,9 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }//FUEL 0 - GAS, 1 - CNG
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[49], System.Globalization.NumberStyles.Integer);//RPM2
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[50], System.Globalization.NumberStyles.Integer);
                 // The upper bounds on this field and the next ones match the number of choices
@@ -321,7 +279,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }//LAMBDA
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[51], System.Globalization.NumberStyles.Integer);
                 if ((mi > 4))
@@ -329,7 +286,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }//CYL
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[52], System.Globalization.NumberStyles.Integer);
                 if ((mi > 6))
@@ -337,7 +293,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }//HP
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[53], System.Globalization.NumberStyles.Integer);
                 if ((mi > 10))
@@ -345,7 +300,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }//Reducer
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[54], System.Globalization.NumberStyles.Integer);
                 if ((mi > 14))
@@ -353,7 +307,6 @@ namespace Drabetra
                     Show_Error_File(); return false;
                 }//Rail
             }
-            if (0 == 0)
             {
                 Byte mi = Byte.Parse(StrArr[55], System.Globalization.NumberStyles.Integer);
                 if ((mi > 2))
@@ -364,7 +317,6 @@ namespace Drabetra
             // Field 56 holds 32 coefficients as 64 hex characters, two per byte. For example
             // "0A1F…" gives 10, 31, ….
             Byte[] MAPkoef = new Byte[32];
-            if (0 == 0)
             {
                 String MAPkoefStr = StrArr[56];
                 Byte vbyte;
@@ -381,7 +333,6 @@ namespace Drabetra
             // Fields 57..72 are the 16 rows of the MAP table. Each row is 24 hex characters,
             // giving 12 bytes. Bad or missing pairs become 0, as above.
             Byte[,] mMAPTable = new Byte[16, 12];
-            if (0 == 0)
             {
                 for (int j = 0; j < 16; j++)
                 {
@@ -396,7 +347,6 @@ namespace Drabetra
                 }
             }//Таблица MAP
             Byte mPressWork;
-            if (0 == 0)
             {
                 mPressWork = Byte.Parse(StrArr[73], System.Globalization.NumberStyles.Integer);
                 // The working pressure must be between 20 and 100.
@@ -406,7 +356,6 @@ namespace Drabetra
                 }
             }//Давление
             Byte mPressStep;
-            if (0 == 0)
             {
                 mPressStep = Byte.Parse(StrArr[74], System.Globalization.NumberStyles.Integer);
                 if ((mPressStep > 4))
@@ -416,7 +365,6 @@ namespace Drabetra
             }//Шаг коррекции давления
             SByte[] mPressCorrTable;
             mPressCorrTable = new SByte[11];
-            if (0 == 0)
             {
                 // Fields 75..85 hold the 11 pressure-correction points. Only the first and last
                 // points are checked against the Low and High track bars. The inner points only
@@ -435,7 +383,6 @@ namespace Drabetra
                 }
             }//Коррекция по давлению
             SByte[] mTempCorrTable = new SByte[23];
-            if (0 == 0)
             {
                 // Fields 86..108 hold the 23 temperature-correction points. As with pressure, only
                 // points 0 and 22 are checked against track bars.
@@ -453,7 +400,6 @@ namespace Drabetra
                 }
             }//Коррекция по температуре
             Int16 mTempCorrSumLow;
-            if (0 == 0)
             {
                 mTempCorrSumLow = Int16.Parse(StrArr[109], System.Globalization.NumberStyles.Integer);
                 if ((mTempCorrSumLow < trackBarTempCorrSumLow.MinValue) || (mTempCorrSumLow > trackBarTempCorrSumLow.MaxValue))
@@ -462,7 +408,6 @@ namespace Drabetra
                 }
             }//Добавка от температуры
             Int16 mTempCorrSumHigh;
-            if (0 == 0)
             {
                 mTempCorrSumHigh = Int16.Parse(StrArr[110], System.Globalization.NumberStyles.Integer);
                 if ((mTempCorrSumHigh < trackBarTempCorrSumHigh.MinValue) || (mTempCorrSumHigh > trackBarTempCorrSumHigh.MaxValue))
@@ -480,7 +425,6 @@ namespace Drabetra
             {
                 String ttempstr = StrArr[111];
                 FL_ReducerTemp = true;
-                if (0 == 0)
                 {
                     Byte tByte;
                     for (int i = 0; i < 5 * 2; i = i + 2)
