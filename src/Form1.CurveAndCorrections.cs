@@ -1,8 +1,6 @@
 namespace Drabetra
 {
     using CButtonLib;
-    using DOALabel;
-    using DOAShape;
     using DropDownContainer;
     using gLabel;
     using gTrackBar;

@@ -4,13 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DropDownContainer;
-using gTrackBarCS;
 using CButtonLib;
 
 
 using System.IO.Ports;
 using System.Drawing.Drawing2D;
-using DOAShapeDLL;
 
 
 

@@ -6,8 +6,6 @@ using CButtonLib;
 using gTrackBar;
 using GraphLib;
 using gLabel;
-using DOALabel;
-using DOAShape;
 
 #pragma warning disable IDE0060
 
