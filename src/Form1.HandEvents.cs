@@ -919,50 +919,50 @@ namespace Drabetra
                 labelOBD.Text = Languages[SelLang, 135];           
         }
 
-        public string UStoStrPM100P(UInt16 Var1)
+        public string UStoStrPM100P(UInt16 raw)
         {
             // Integer arithmetic runs before Math.Round, so the fraction is already cut off.
             // Example: 200 gives (72*100)/128 = 56 and shows "56  %". Inputs below 128 give
             // negative percentages, for example 0 gives -100.
-            return Convert.ToString(Math.Round((double)(((Var1 - 128) * 100 / 128))) + "  %");
+            return Convert.ToString(Math.Round((double)(((raw - 128) * 100 / 128))) + "  %");
         }
 
-        public string UStoStr0to215GC(UInt16 Var1)
+        public string UStoStr0to215GC(UInt16 raw)
         {
             // This is a fixed 40 offset. For example 0 shows -40 °C and 255 shows 215 °C.
-            return Convert.ToString(Var1 - 40 + " °C");
+            return Convert.ToString(raw - 40 + " °C");
         }
 
-        public string UStoStr0to100P(UInt16 Var1)
+        public string UStoStr0to100P(UInt16 raw)
         {
             // This maps 0..255 onto 0..100 percent with float division. For example 128 gives
             // 50.196 and rounds to 50.
-            return Convert.ToString(Math.Round((double)((Var1) / 255f * 100f)) + "  %");
+            return Convert.ToString(Math.Round((double)((raw) / 255f * 100f)) + "  %");
         }
 
-        public string UStoStr0to255kPa(UInt16 Var1)
+        public string UStoStr0to255kPa(UInt16 raw)
         {
-            return Convert.ToString(Var1 + " kPa");
+            return Convert.ToString(raw + " kPa");
         }
 
-        public string UStoStrPM64G(UInt16 Var1)
+        public string UStoStrPM64G(UInt16 raw)
         {
             // Integer division drops the odd bit, so 129 and 128 both give 0 degrees. The range
             // runs from -64 at 0 to 63 at 255.
-            return Convert.ToString((Var1 / 2 - 64) + "   °");
+            return Convert.ToString((raw / 2 - 64) + "   °");
         }
 
-        public string UStoStr0to1p275(UInt16 Var1)
+        public string UStoStr0to1p275(UInt16 raw)
         {
             // Each count is 5 mV, so 255 gives 1.275 V. That matches the upper bound in the method
             // name.
-            return Convert.ToString(Math.Round(Var1 * 0.005, 2) + "  V");
+            return Convert.ToString(Math.Round(raw * 0.005, 2) + "  V");
         }
 
-        public string UStoStr0to8V(UInt16 Var1)
+        public string UStoStr0to8V(UInt16 raw)
         {
             // This maps the full 16-bit range onto 0..8 V. For example 32768 gives about 4.0 V.
-            return Convert.ToString(Math.Round((double)(Var1 * 8.0f / 65535.0f), 2) + "  V");
+            return Convert.ToString(Math.Round((double)(raw * 8.0f / 65535.0f), 2) + "  V");
         }
 
         private void buttonCLRVariant_Click(object sender, EventArgs e)
